@@ -84,7 +84,7 @@ public sealed class Criptografia
     {
         get
         {  
-            return "KEY_BYTES_PLACEHOLDER"; 
+            return "16-14-59-113-92-230-44-18-206-108-40-60-18-248-223-159-215-39-162-104-135-101-142-122-208-55-230-49-219-151-108-8"; 
         }
     }
 
@@ -92,7 +92,7 @@ public sealed class Criptografia
     {
         get
         {
-            return "IV_BYTES_PLACEHOLDER";
+            return "212-166-38-38-63-218-27-180-113-6-127-101-160-69-197-167";
         }
     }
 

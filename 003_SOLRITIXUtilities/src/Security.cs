@@ -67,8 +67,8 @@ namespace SOLRITIX.Utilities
             FileStream fout = new FileStream(outputFilename, FileMode.Create, FileAccess.Write);
 
             DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
-            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password);
-            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password);
+            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
             ICryptoTransform encryptor = tripleDES.CreateEncryptor();
 
@@ -88,8 +88,8 @@ namespace SOLRITIX.Utilities
         public static void DecryptFile(string inputFilename, string outputFilename)
         {
             DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
-            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password);
-            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password);
+            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
             // Abrir el stream de entrada
             FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read);

@@ -102,7 +102,7 @@ namespace SOLRITIX.Utilities.Resources {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a KEY_PLACEHOLDER.
+        ///   Busca una cadena traducida similar a ClaveUtilidades2013.
         /// </summary>
         public static string KeyCrifado {
             get {
@@ -237,7 +237,7 @@ namespace SOLRITIX.Utilities.Resources {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a AES.
+        ///   Busca una cadena traducida similar a SHA1.
         /// </summary>
         public static string TipoCirado {
             get {
@@ -255,7 +255,7 @@ namespace SOLRITIX.Utilities.Resources {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a IV_PLACEHOLDER.
+        ///   Busca una cadena traducida similar a VectorUtilidades.
         /// </summary>
         public static string VectorInicial {
             get {
