@@ -29,7 +29,7 @@ namespace EVDALIA
                 OpenFileDialog buscar = new OpenFileDialog();
                 // CodeBase is a URI; GetDirectoryName turns its slashes into backslashes, leaving
                 // a "file:\" prefix that Replace strips to get a plain folder.
-                string RutaPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+                string RutaPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "").Replace("file:", "");
                 string clavePublica = RutaPath + @"\Certificados\jalbelor.cer";
                 string claveprivada = "";
                 buscar.Filter = "Certificados privados(*.p12;*.pfx)|*.p12;*.pfx|Todos los archivos|*.*";
@@ -82,7 +82,7 @@ namespace EVDALIA
 		        string rutaDestino = FrmPrincipal.rutaPak + FrmPrincipal.NombreArchivo.Substring(0, FrmPrincipal.NombreArchivo.LastIndexOf(".")) + ".pak.cms";
 
                 OpenFileDialog buscar = new OpenFileDialog();
-                string RutaPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+                string RutaPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "").Replace("file:", "");
                 string clavePublica = RutaPath + @"\Certificados\jalbelor.cer";
                 EncxCipherKey LlavePublica;
                 if (Path.GetExtension(clavePublica).ToLower() == ".cer")

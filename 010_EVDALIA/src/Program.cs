@@ -156,7 +156,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                             // CodeBase is a file URI, so GetDirectoryName yields a path like
                             // "file:\C:\EVDALIA". Stripping "file:\" leaves "C:\EVDALIA", and the
                             // certificate is then read from its Certificados folder.
-                            var rutaArchivoLlaveCertificado = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "") + @"\Certificados\jalbelor.cer";
+                            var rutaArchivoLlaveCertificado = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "").Replace("file:", "") + @"\Certificados\jalbelor.cer";
 
                             //Read keys
                             EncxCipherKey cipherCertificado;
@@ -278,7 +278,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
 
                     // Process.Start returns at once. Main goes on and the process exits while the
                     // batch runs.
-                    System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\MAVUDDL.bat");
+                    System.Diagnostics.Process.Start("cmd", "/c \"" + System.Windows.Forms.Application.StartupPath + @"\MAVUDDL.bat" + "\"");
 
                     #endregion
 
@@ -299,7 +299,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                     BatFileWriter.WriteLine("ECHO Finalizo Exitosamente");
                     BatFileWriter.WriteLine("EXIT");
                     BatFileWriter.Close();
-                    System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + @"\MAVUDDL.bat");
+                    System.Diagnostics.Process.Start("cmd", "/c \"" + System.Windows.Forms.Application.StartupPath + @"\MAVUDDL.bat" + "\"");
                     #endregion
                     // The log file name is the configured prefix plus "ErrorLog" plus the year,
                     // month and day joined without separators or padding.
@@ -314,7 +314,10 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                FormSplash Splash = new FormSplash(3);
                Splash.ShowDialog();
                Splash.Dispose();
-               Application.Run(new formPrincipal());
+               Fun.RutaDirectorioDb = Path.Combine(app_path, "BD");
+               Fun.RutaArchivoCms = Path.Combine(app_path, "EVDALIA.cms");
+               Fun.BaseDeDatosCliente = new System.Data.SqlClient.SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["EVDALIA"].ConnectionString).InitialCatalog;
+               Application.Run(new FrmPrincipal());
             }           
         }
 

@@ -17,7 +17,7 @@ using EVDALIA.WS.Comun.Cls;
 
 namespace EVDALIA.WS.LogicaNegocio
 {
-    public class FachadaActualizacion
+    public partial class FachadaActualizacion
     {
         #region Metodos
 

@@ -203,6 +203,7 @@ namespace SqlServerStandIn
                 i++;
             }
             if (text) sb.Append(" COLLATE NOCASE");
+            else if (Regex.IsMatch(type, "DATE|TIME", RegexOptions.IgnoreCase) && !Regex.IsMatch(type, "TIMESTAMP", RegexOptions.IgnoreCase)) sb.Append(" COLLATE TSQLDATE");
             return sb.ToString();
         }
 

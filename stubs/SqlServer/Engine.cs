@@ -164,6 +164,7 @@ namespace SqlServerStandIn
                 db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
                 db.Open(); DbName = name; DbPath = path; tranCount = 0;
                 Functions.Register(db, this);
+                Raw("PRAGMA synchronous = OFF; PRAGMA journal_mode = TRUNCATE;");
                 Raw(Catalog.Setup);
             }
         }

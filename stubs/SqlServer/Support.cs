@@ -161,6 +161,9 @@ namespace SqlServerStandIn
 
         public static void Register(SqliteConnection c, Session s)
         {
+            // datetime columns compare as dates: '2015-01-01' equals '2015-01-01 00:00:00.000'
+            c.CreateCollation("TSQLDATE", (x, y) =>
+                Values.TryDate(x, out var dx) && Values.TryDate(y, out var dy) ? dx.CompareTo(dy) : string.CompareOrdinal(x, y));
             c.CreateFunction<object, object, object>("tsql_add", (a, b) =>
             {
                 a = N(a); b = N(b);

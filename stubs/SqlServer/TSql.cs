@@ -323,7 +323,7 @@ namespace SqlServerStandIn
                     if (u == "COLLATE" && i + 1 < to)
                     {
                         var c = toks[i + 1].S.ToUpperInvariant(); i += 2;
-                        if (c == "NOCASE" || c == "BINARY" || c == "RTRIM") el.Add((true, "COLLATE " + c));
+                        if (c == "NOCASE" || c == "BINARY" || c == "RTRIM" || c == "TSQLDATE") el.Add((true, "COLLATE " + c));
                         continue;
                     }
                     if (u == "NULL") { el.Add((false, "NULL")); i++; continue; }

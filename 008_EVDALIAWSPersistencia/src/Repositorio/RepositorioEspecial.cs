@@ -12,6 +12,8 @@ using System.Transactions;
 using System.Data.Objects.SqlClient;
 using EVDALIA.WS.Infraestructura.Sesiones;
 using System.Data.Common;
+using ScriptTablaResult = EVDALIA.WS.Persistencia.ModeloDatos.ScriptTablaResult;
+using CrearScriptProcedimientoResult = EVDALIA.WS.Persistencia.ModeloDatos.CrearScriptProcedimientoResult;
 
 namespace EVDALIA.WS.Persistencia.Repositorio
 {

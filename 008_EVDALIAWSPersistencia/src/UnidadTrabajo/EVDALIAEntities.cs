@@ -12,7 +12,7 @@ namespace EVDALIA.WS.Persistencia.UnidadTrabajo {
     /// calling code.
     /// </summary>
     [System.Diagnostics.DebuggerNonUserCode]
-    public class EVDALIAEntities : ObjectContext, IEvdaliaUnitOfWork
+    public partial class EVDALIAEntities : ObjectContext, IEvdaliaUnitOfWork
     {
         /// <summary>
         /// The name= form makes Entity Framework read the connection string of that name from the

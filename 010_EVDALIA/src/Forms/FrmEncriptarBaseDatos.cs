@@ -64,7 +64,7 @@ namespace EVDALIA.Forms
                         // "bin\Debug", plus ArchivoCms; "C:\App\bin\Debug\a.cms" gives "C:\App\"
                         // followed by that name. A path without "bin\Debug" makes Substring throw,
                         // and the catch below reports it.
-                        var rutaCmsDeploy = string.Format("{0}{1}", CoreEvdalia.Fun.RutaArchivoCms.Substring(0, CoreEvdalia.Fun.RutaArchivoCms.LastIndexOf("bin\\Debug", StringComparison.Ordinal)), CoreEvdalia.Resources.EvdaliaResource.ArchivoCms);
+                        var rutaCmsDeploy = string.Format("{0}{1}", CoreEvdalia.Fun.RutaArchivoCms.Substring(0, CoreEvdalia.Fun.RutaArchivoCms.Replace('/', '\\').LastIndexOf("bin\\Debug", StringComparison.Ordinal)), CoreEvdalia.Resources.EvdaliaResource.ArchivoCms);
                         // File.Copy does not overwrite, so an existing target is deleted first.
                         if (File.Exists(rutaCmsDeploy))
                             File.Delete(rutaCmsDeploy);

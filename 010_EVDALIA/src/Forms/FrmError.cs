@@ -32,7 +32,7 @@ namespace EVDALIA.Forms
         private void btnSincronizar_Click(object sender, EventArgs e)
         {
             Clipboard.SetText(txtError.Text);
-            MessageBox.Show(MensajesResource.CopiarPortapapeles, "Evdalia " + EvdaliaResource.VersionNumero,
+            MessageBox.Show(MensajesResource.CopiarPortapapeles, "Evdalia " + CoreEvdalia.Resources.EvdaliaResource.VersionNumero,
              MessageBoxButtons.OK, MessageBoxIcon.Information);
             // MessageBox.Show blocks, so the dialog closes only after the user acknowledges the
             // confirmation.
