@@ -214,6 +214,7 @@ namespace SqlServerStandIn
                         else if (prev != null && prev.Is("ON") && (tk.Is("DELETE") || tk.Is("UPDATE"))) cont = true;
                         else if (prev != null && prev.Is("FOR") && tk.Is("UPDATE")) cont = true;
                         else if (prev != null && prev.Is("WITH") && tk.Is("ROLLBACK")) cont = true;
+                        else if (prev != null && prev.Is("BULK") && tk.Is("INSERT")) cont = true;
                         else if (kind == "INSERT" && tk.Is("SELECT") && t.Skip(start).Take(p - start).Any(x => x.Is("VALUES"))) cont = false;
                         else if (allowSelect && (tk.Is("SELECT") || tk.Is("EXEC") || tk.Is("EXECUTE"))) { allowSelect = false; cont = true; }
                         else if (allowSet && tk.Is("SET")) { allowSet = false; cont = true; }

@@ -14,6 +14,8 @@ using EVDALIA.WS.Infraestructura.Sesiones;
 using System.Data.Common;
 using ScriptTablaResult = EVDALIA.WS.Persistencia.ModeloDatos.ScriptTablaResult;
 using CrearScriptProcedimientoResult = EVDALIA.WS.Persistencia.ModeloDatos.CrearScriptProcedimientoResult;
+using Archivos = EVDALIA.WS.Infraestructura.Entidades.Archivos;
+using EVDALIAEntities = EVDALIA.WS.Persistencia.UnidadTrabajo.EVDALIAEntities;
 
 namespace EVDALIA.WS.Persistencia.Repositorio
 {

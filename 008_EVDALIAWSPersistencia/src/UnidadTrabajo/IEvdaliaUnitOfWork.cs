@@ -1,6 +1,5 @@
 using System.Data.Objects;
 using EVDALIA.WS.Infraestructura.Entidades;
-using EVDALIA.WS.Persistencia.ModeloDatos;
 using EVDALIA.WS.Persistencia.UnidadTrabajo.Base;
 
 namespace EVDALIA.WS.Persistencia.UnidadTrabajo

@@ -40,7 +40,8 @@ namespace EVDALIA.WS.Comun.Cls
         /// <returns>Mensaje de la excepción.</returns>
         public string Excepcion(Exception exception, string metodo, string modulo)
         {
-            string mensaje = exception.InnerException == null ? exception.Message : exception.Message + " " + exception.GetBaseException().Message;
+            string interna = exception.GetBaseException().Message;
+            string mensaje = exception.Message.Contains(interna) ? exception.Message : exception.Message + " " + interna;
             return string.Format(ComunResource.MensajeExcepcion, mensaje, metodo, modulo);
         }
 
