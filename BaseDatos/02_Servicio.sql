@@ -76,7 +76,7 @@ AS
     DECLARE @Version varchar(250)
     SELECT @Version = PRM_VALOR FROM PARAMETROS WHERE PRM_PARAMETRO = 'VersionBaseDatos'
     SELECT NombreDestinatario, CorreoDestinatario,
-           'Actualización ' + ISNULL(@TipoActualizacion, '') + ' de la base de datos, versión ' + ISNULL(@Version, '') AS Mensaje
+           N'Actualización ' + ISNULL(@TipoActualizacion, N'') + N' de la base de datos, versión ' + ISNULL(@Version, N'') AS Mensaje
     FROM CorreoNotificaEvdalia
     WHERE Estado = 1 AND NotificaActualizaBD = 1
 GO

@@ -199,7 +199,8 @@ namespace EVDALIA
             // Only certificates whose validity period covers the current time are offered; with
             // validOnly false the chain is not verified.
             X509Certificate2Collection storecollection33 = storecollection2.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
-            X509Certificate2Collection storecollection3 = X509Certificate2UI.SelectFromCollection(storecollection33, txt, "Seleccione un certificado de la lista", X509SelectionFlag.SingleSelection);
+            // Mono does not implement X509Certificate2UI, so there the valid certificates are taken as listed.
+            X509Certificate2Collection storecollection3 = Type.GetType("Mono.Runtime") != null ? storecollection33 : X509Certificate2UI.SelectFromCollection(storecollection33, txt, "Seleccione un certificado de la lista", X509SelectionFlag.SingleSelection);
 
             // The picker returns an empty collection when nothing is chosen, so this index then
             // throws and the caller's catch shows the error.

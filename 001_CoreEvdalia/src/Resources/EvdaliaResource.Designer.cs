@@ -399,7 +399,7 @@ namespace CoreEvdalia.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to XmlFiles/{0}.
+        ///   Looks up a localized string similar to {0}/XmlFiles/{1}.
         /// </summary>
         public static string RutaArchivoXml {
             get {

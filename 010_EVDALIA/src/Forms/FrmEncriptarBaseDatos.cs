@@ -48,7 +48,7 @@ namespace EVDALIA.Forms
                     CoreEvdalia.Fun.EjecutarQuery(connectionStringMaster, sql);
                     sql = string.Format(CoreEvdalia.Resources.SqlResource.ReducirBaseDeDatos, CoreEvdalia.Fun.BaseDeDatosCliente);
                     CoreEvdalia.Fun.EjecutarQuery(connectionStringMaster, sql);
-                    sql = string.Format(CoreEvdalia.Resources.SqlResource.DetachBaseDeDatos, CoreEvdalia.Fun.BaseDeDatosCliente);
+                    sql = string.Format(CoreEvdalia.Resources.SqlResource.DetachBaseDeDatos, CoreEvdalia.Fun.BaseDeDatosCliente, string.Format(CoreEvdalia.Resources.SqlResource.KillTodosLosProcesosActivos, CoreEvdalia.Fun.BaseDeDatosCliente), CoreEvdalia.Fun.BaseDeDatosCliente);
                     CoreEvdalia.Fun.EjecutarQuery(connectionStringMaster, sql);
                     // The package is written beside the cms path, with the EVI extension in place
                     // of the Cms one.
