@@ -26,6 +26,8 @@ namespace Cli.Tests
         {
             app = Path.Combine(dir, "app");
             string salida = Path.Combine(Raiz, "010_EVDALIA", "bin", "Debug", "net48");
+            foreach (string carpeta in Directory.GetDirectories(salida, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(Path.Combine(app, carpeta.Substring(salida.Length + 1)));
             foreach (string archivo in Directory.GetFiles(salida, "*", SearchOption.AllDirectories))
             {
                 string destino = Path.Combine(app, archivo.Substring(salida.Length + 1));
