@@ -40,7 +40,7 @@ namespace EVDALIA
         private void btnBuscar_Click(object sender, EventArgs e)
         {
             OpenFileDialog buscar = new OpenFileDialog();
-            buscar.Filter = "Archivos de datos(*.txt)|*.txt|Todos los archivos|*.*";
+            buscar.Filter = "Archivos de datos(*.txt;*.dat)|*.txt;*.dat|Todos los archivos|*.*";
             if (buscar.ShowDialog() == DialogResult.OK)
             {
                 txtArchivo.Text = buscar.FileName;

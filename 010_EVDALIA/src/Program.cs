@@ -127,6 +127,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                         lstCondiciones.Clear();
                         FileManager.BulkArchivo(args[1], args[1].Substring(args[1].LastIndexOf(@"\") + 1), "");
                         FileManager.ProcesaArchivo(args[3]);
+                        FileValidate.ValidaArchivo(args[3], false);
                         lstCondiciones.Add("@arch_Nombre," + DbType.String + "," + args[3]);
                         lst = InstanciaClase.TraerDatos(lstCondiciones, lstDirecciones, "PA_EVDALIA_GeneraEstadisticas_Datos_Procesados", "Informacion_Archivo", "EVDALIA");
                         foreach (Informacion_Archivo Estadistica in lst)
