@@ -13,6 +13,7 @@ using Microsoft.SqlServer.Management.Smo;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Configuration;
+using SOLRITIX.Utilities.Enums;
 
 namespace CoreEvdalia
 {

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using EVDALIA.WS.Comun.Cls;
+using SOLRITIX.Utilities.Enums;
 
 namespace EVDALIA.WS.BusinessLogic {
     /// <summary>

@@ -29,7 +29,7 @@ namespace Cifrado.Tests
             {
                 string destino = Path.Combine(app, archivo.Substring(salida.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(archivo, destino);
+                File.Copy(archivo, destino, true);
             }
         }
 

@@ -32,7 +32,7 @@ namespace Cli.Tests
             {
                 string destino = Path.Combine(app, archivo.Substring(salida.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(archivo, destino);
+                File.Copy(archivo, destino, true);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 
 namespace SOLRITIX.Utilities.Enums
 {
@@ -6,7 +7,7 @@ namespace SOLRITIX.Utilities.Enums
     /// Texto asociado a un valor de enumeración
     /// </summary>
     [AttributeUsage(AttributeTargets.Field)]
-    internal sealed class StringValueAttribute : Attribute
+    public sealed class StringValueAttribute : Attribute
     {
         public StringValueAttribute(string value)
         {
@@ -14,5 +15,23 @@ namespace SOLRITIX.Utilities.Enums
         }
 
         public string Value { get; private set; }
+    }
+
+    /// <summary>
+    /// Extensiones de las enumeraciones.
+    /// </summary>
+    public static class EnumsExtensiones
+    {
+        /// <summary>
+        /// Retorna el texto del atributo <see cref="StringValueAttribute"/> del valor de la enumeración.
+        /// </summary>
+        /// <param name="valor">Valor de la enumeración.</param>
+        /// <returns>Texto del atributo, o el nombre del valor si no lo tiene.</returns>
+        public static string ToStringAttribute(this Enum valor)
+        {
+            FieldInfo campo = valor.GetType().GetField(valor.ToString());
+            StringValueAttribute atributo = campo == null ? null : (StringValueAttribute)Attribute.GetCustomAttribute(campo, typeof(StringValueAttribute));
+            return atributo == null ? valor.ToString() : atributo.Value;
+        }
     }
 }
