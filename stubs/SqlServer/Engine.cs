@@ -119,7 +119,7 @@ namespace SqlServerStandIn
         public TdsWriter Out; public string Host, App, User;
         public string DbName, DbPath, LoginDb;
         SqliteConnection db;
-        public bool NoCount, FmtOnly; int tranCount; long rowCount, tranId; int fetchStatus = -1; SqlError lastError;
+        public bool NoCount, FmtOnly; int tranCount; long rowCount, tranId; int fetchStatus = -1;
         int procDepth; long lastIdentity;
         Dictionary<string, Var> vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, Cursor> cursors = new Dictionary<string, Cursor>(StringComparer.OrdinalIgnoreCase);
@@ -465,7 +465,6 @@ namespace SqlServerStandIn
 
         internal long LastRowId() { using var c = Db.CreateCommand(); c.CommandText = "SELECT last_insert_rowid()"; return (long)c.ExecuteScalar(); }
         internal long ScopeIdentity => lastIdentity;
-        internal SqlError LastError => lastError;
         internal SqliteConnection Connection => db;
 
         #endregion
@@ -508,7 +507,6 @@ namespace SqlServerStandIn
                 case "@@ROWCOUNT": return rowCount;
                 case "@@TRANCOUNT": return (long)tranCount;
                 case "@@FETCH_STATUS": return (long)fetchStatus;
-                case "@@ERROR": return (long)(lastError?.Number ?? 0);
                 case "@@SPID": return (long)Spid;
                 case "@@VERSION": return "Microsoft SQL Server stand-in 11.0 (SQLite " + db?.ServerVersion + ")";
                 case "@@SERVERNAME": return Environment.MachineName;

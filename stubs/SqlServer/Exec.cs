@@ -26,10 +26,6 @@ namespace SqlServerStandIn
                         catch (ContinueSignal) { }
                     }
                     break;
-                case TryStmt t:
-                    try { Exec(t.Try); }
-                    catch (SqlError e) { lastError = e; Exec(t.Catch); }
-                    break;
                 case Simple x: ExecSimple(x); break;
             }
         }
@@ -41,7 +37,7 @@ namespace SqlServerStandIn
             var t = s.Toks;
             if (t.Count == 0) return;
             // SET FMTONLY ON: result sets keep their columns, nothing changes the data
-            if (FmtOnly && (s.Kind == "INSERT" || s.Kind == "UPDATE" || s.Kind == "DELETE" || s.Kind == "MERGE" || s.Kind == "CREATE" || s.Kind == "ALTER" || s.Kind == "DROP" || s.Kind == "EXEC" || s.Kind == "EXECUTE" || s.Kind == "TRUNCATE" || s.Kind == "BULK")) return;
+            if (FmtOnly && (s.Kind == "INSERT" || s.Kind == "UPDATE" || s.Kind == "DELETE" || s.Kind == "CREATE" || s.Kind == "ALTER" || s.Kind == "DROP" || s.Kind == "EXEC" || s.Kind == "EXECUTE" || s.Kind == "TRUNCATE" || s.Kind == "BULK")) return;
             switch (s.Kind)
             {
                 case "SELECT": ExecSelect(t); break;
@@ -54,7 +50,6 @@ namespace SqlServerStandIn
                 case "INSERT": Dml(t, 0xC3); break;
                 case "UPDATE": Dml(t, 0xC5); break;
                 case "DELETE": Dml(t, 0xC4); break;
-                case "MERGE": Dml(t, 0xC5); break;
                 case "CREATE": ExecCreate(s); break;
                 case "ALTER": ExecAlter(s); break;
                 case "DROP": ExecDrop(t); break;
@@ -68,13 +63,6 @@ namespace SqlServerStandIn
                         throw new ReturnSignal(v);
                     }
                 case "PRINT": Info(0, Convert.ToString(Values.Norm(Eval(t, 1, t.Count), "nvarchar"), CultureInfo.InvariantCulture)); break;
-                case "RAISERROR": RaiseError(t); break;
-                case "THROW":
-                    if (t.Count == 1) throw lastError ?? new SqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block.");
-                    {
-                        var a = Rewriter.Args(t, 1, t.Count);
-                        throw new SqlError(Convert.ToInt32(Eval(t, a[0].a, a[0].b)), Convert.ToString(Eval(t, a[1].a, a[1].b)));
-                    }
                 case "USE": Use(t[1].S); break;
                 case "TRUNCATE": { var rw = Rw(); NonQuery("DELETE FROM " + rw.Rewrite(t, 2, t.Count), rw); break; }
                 case "WAITFOR":
@@ -92,7 +80,6 @@ namespace SqlServerStandIn
                 case "BEGIN": BeginTran(false); break;
                 case "COMMIT": CommitTran(false, true); break;
                 case "ROLLBACK": RollbackTran(false); break;
-                case "SAVE": case "GRANT": case "DENY": case "REVOKE": case "CHECKPOINT": break;
                 case "OPEN":
                     {
                         var c = CursorOf(t[1].S); var rw = Rw();
@@ -129,18 +116,6 @@ namespace SqlServerStandIn
                 fetchStatus = 0;
             }
             else fetchStatus = -1;
-        }
-
-        void RaiseError(List<Tok> t)
-        {
-            int open = t.FindIndex(x => x.IsOp("("));
-            var a = Rewriter.Args(t, open + 1, Rewriter.Match(t, open, t.Count));
-            var fmt = Convert.ToString(Eval(t, a[0].a, a[0].b));
-            int sev = a.Count > 1 ? Convert.ToInt32(Eval(t, a[1].a, a[1].b)) : 16;
-            int k = 3;
-            var msg = Regex.Replace(fmt ?? "", @"%[-+ 0#]*\d*[sdiuxX]", m => k < a.Count ? Convert.ToString(Eval(t, a[k].a, a[k++].b), CultureInfo.InvariantCulture) : m.Value);
-            if (sev > 10) throw new SqlError(50000, msg, (byte)Math.Min(sev, 16));
-            Info(50000, msg);
         }
 
         void Dbcc(List<Tok> t)

@@ -233,11 +233,6 @@ namespace SqlServerStandIn
                     default: return DBNull.Value;
                 }
             }, false);
-            c.CreateFunction<object>("error_message", () => R(s.LastError?.Message), false);
-            c.CreateFunction<object>("error_number", () => R(s.LastError == null ? null : (object)(long)s.LastError.Number), false);
-            c.CreateFunction<object>("error_severity", () => R(s.LastError == null ? null : (object)(long)s.LastError.Class), false);
-            c.CreateFunction<object>("error_state", () => R(s.LastError == null ? null : (object)1L), false);
-            c.CreateFunction<object>("error_line", () => R(s.LastError == null ? null : (object)1L), false);
             c.CreateFunction<object>("error_procedure", () => DBNull.Value, false);
             c.CreateFunction<object, object>("serverproperty", p => S(p)?.ToLowerInvariant() switch { "productversion" => "11.0.2100.60", "edition" => "Express Edition", "engineedition" => (object)4L, "servername" => Environment.MachineName, "machinename" => Environment.MachineName, "collation" => "Latin1_General_CI_AS", _ => DBNull.Value }, false);
             c.CreateFunction<object, object>("year", a => Part(a, d => d.Year), true);

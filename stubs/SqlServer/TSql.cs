@@ -120,14 +120,13 @@ namespace SqlServerStandIn
     public class Block : Stmt { public List<Stmt> Body = new List<Stmt>(); }
     public class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
     public class WhileStmt : Stmt { public List<Tok> Cond; public Stmt Body; }
-    public class TryStmt : Stmt { public Block Try, Catch; }
 
     public class Parser
     {
         static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
             "SELECT","INSERT","UPDATE","DELETE","CREATE","DROP","ALTER","DECLARE","SET","IF","ELSE","BEGIN","END","WHILE","RETURN",
-            "EXEC","EXECUTE","PRINT","USE","TRUNCATE","WAITFOR","DBCC","KILL","RAISERROR","THROW","BULK","OPEN","FETCH","CLOSE",
-            "DEALLOCATE","BREAK","CONTINUE","COMMIT","ROLLBACK","SAVE","GRANT","DENY","REVOKE","MERGE","CHECKPOINT" };
+            "EXEC","EXECUTE","PRINT","USE","TRUNCATE","WAITFOR","DBCC","KILL","BULK","OPEN","FETCH","CLOSE",
+            "DEALLOCATE","BREAK","CONTINUE","COMMIT","ROLLBACK" };
         readonly List<Tok> t; readonly string src; int p;
         public Parser(List<Tok> toks, string text) { t = toks; src = text; }
 
@@ -148,13 +147,7 @@ namespace SqlServerStandIn
             var tk = t[p];
             if (tk.Is("BEGIN") && !(W(p + 1, "TRAN") || W(p + 1, "TRANSACTION") || W(p + 1, "DISTRIBUTED")))
             {
-                if (W(p + 1, "TRY"))
-                {
-                    p += 2; var tr = new TryStmt { Try = BlockUntil("TRY") };
-                    if (W(p, "BEGIN") && W(p + 1, "CATCH")) { p += 2; tr.Catch = BlockUntil("CATCH"); } else tr.Catch = new Block();
-                    return tr;
-                }
-                p++; return BlockUntil(null);
+                p++; return BlockUntilEnd();
             }
             if (tk.Is("IF"))
             {
@@ -173,14 +166,14 @@ namespace SqlServerStandIn
             return new Simple { Toks = ReadSimple(tk.U, false), Src = src };
         }
 
-        Block BlockUntil(string suffix)
+        Block BlockUntilEnd()
         {
             var b = new Block();
             while (true)
             {
                 SkipSemi();
                 if (p >= t.Count) throw new SqlError(102, "Incorrect syntax near the end of the batch: END expected.");
-                if (t[p].Is("END") && (suffix == null || W(p + 1, suffix))) { p += suffix == null ? 1 : 2; return b; }
+                if (t[p].Is("END")) { p++; return b; }
                 b.Body.Add(ParseStmt());
             }
         }
@@ -188,7 +181,7 @@ namespace SqlServerStandIn
         List<Tok> ReadSimple(string kind, bool condition)
         {
             int start = p, depth = 0, caseDepth = 0;
-            bool allowSelect = kind == "INSERT" || kind == "WITH" || kind == "GRANT" || kind == "DENY" || kind == "REVOKE";
+            bool allowSelect = kind == "INSERT" || kind == "WITH";
             bool allowSet = kind == "UPDATE" || kind == "ALTER", allowDrop = kind == "ALTER";
             bool allowDml = kind == "WITH";
             if (kind == "DECLARE") for (int q = p; q < t.Count && q < p + 4; q++) if (t[q].Is("CURSOR")) allowSelect = true;
