@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using Xunit;
 
 namespace Cifrado.Tests
@@ -13,31 +11,18 @@ namespace Cifrado.Tests
     public class CliCifradoTests : IClassFixture<CarpetaLlaves>, IDisposable
     {
         private readonly CarpetaLlaves llaves;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "cifrado-cli-" + Guid.NewGuid().ToString("N"));
-        private readonly string app;
-        private readonly string raiz;
+        private readonly Cli.Tests.EvdaliaEnCopia copia = new Cli.Tests.EvdaliaEnCopia("cifrado-cli-");
+        private string dir { get { return copia.Dir; } }
+        private string app { get { return copia.App; } }
 
         public CliCifradoTests(CarpetaLlaves llaves)
         {
             this.llaves = llaves;
-            raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "EVDALIA.sln")))
-                raiz = Path.GetDirectoryName(raiz.TrimEnd(Path.DirectorySeparatorChar));
-            app = Path.Combine(dir, "app");
-            string salida = Path.Combine(raiz, "010_EVDALIA", "bin", "Debug", "net48");
-            foreach (string archivo in Directory.GetFiles(salida, "*", SearchOption.AllDirectories))
-            {
-                string destino = Path.Combine(app, archivo.Substring(salida.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(archivo, destino, true);
-            }
         }
 
         public void Dispose()
         {
-            // The batch that Program starts at the end may still be deleting its files here.
-            try { Directory.Delete(dir, true); }
-            catch (IOException) { }
+            copia.Dispose();
         }
 
         [Fact]
@@ -59,22 +44,7 @@ namespace Cifrado.Tests
 
         private string Ejecutar(params string[] args)
         {
-            ProcessStartInfo inicio = new ProcessStartInfo("mono", "EVDALIA.exe " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
-            {
-                WorkingDirectory = app,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardInput = true
-            };
-            inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
-            inicio.EnvironmentVariables["PATH"] = Path.Combine(raiz, "stubs", "Cmd") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
-            using (Process proceso = Process.Start(inicio))
-            {
-                proceso.StandardInput.Close();
-                string salida = proceso.StandardOutput.ReadToEnd();
-                Assert.True(proceso.WaitForExit(120000));
-                return salida;
-            }
+            return copia.Ejecutar(args);
         }
     }
 }

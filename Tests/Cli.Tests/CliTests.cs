@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -18,27 +17,13 @@ namespace Cli.Tests
         private const string Encabezado = "10900123456EMPRESA DE PRUEBA SAS         20240131";
         private const string Detalle = "2CC00001234567830000001500000";
 
-        private static readonly string Raiz = BuscarRaiz();
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "cli-" + Guid.NewGuid().ToString("N"));
-        private readonly string app;
-
-        public CliTests()
-        {
-            app = Path.Combine(dir, "app");
-            string salida = Path.Combine(Raiz, "010_EVDALIA", "bin", "Debug", "net48");
-            foreach (string carpeta in Directory.GetDirectories(salida, "*", SearchOption.AllDirectories))
-                Directory.CreateDirectory(Path.Combine(app, carpeta.Substring(salida.Length + 1)));
-            foreach (string archivo in Directory.GetFiles(salida, "*", SearchOption.AllDirectories))
-            {
-                string destino = Path.Combine(app, archivo.Substring(salida.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(archivo, destino, true);
-            }
-        }
+        private readonly EvdaliaEnCopia copia = new EvdaliaEnCopia("cli-");
+        private string dir { get { return copia.Dir; } }
+        private string app { get { return copia.App; } }
 
         public void Dispose()
         {
-            Directory.Delete(dir, true);
+            copia.Dispose();
         }
 
         [Fact]
@@ -151,30 +136,7 @@ namespace Cli.Tests
 
         private string Ejecutar(params string[] args)
         {
-            ProcessStartInfo inicio = new ProcessStartInfo("mono", "EVDALIA.exe " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
-            {
-                WorkingDirectory = app,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardInput = true
-            };
-            inicio.EnvironmentVariables["MONO_IOMAP"] = "all";
-            inicio.EnvironmentVariables["PATH"] = Path.Combine(Raiz, "stubs", "Cmd") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
-            using (Process proceso = Process.Start(inicio))
-            {
-                proceso.StandardInput.Close();
-                string salida = proceso.StandardOutput.ReadToEnd();
-                Assert.True(proceso.WaitForExit(120000));
-                return salida;
-            }
-        }
-
-        private static string BuscarRaiz()
-        {
-            string carpeta = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(carpeta, "EVDALIA.sln")))
-                carpeta = Path.GetDirectoryName(carpeta.TrimEnd(Path.DirectorySeparatorChar));
-            return carpeta;
+            return copia.Ejecutar(args);
         }
     }
 }
