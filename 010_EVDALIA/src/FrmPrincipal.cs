@@ -80,6 +80,8 @@ namespace EVDALIA
                     FileManager.ComprimirCarpeta(rutaPak, nombreSinExtension);
                     MessageBox.Show("No se encontraron inconsistencias y genero el archivo PAK.", "PAK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     new FrmCertificado().ShowDialog(this);
+                    // FrmCertificado se cierra con Dispose(); Mono deja entonces deshabilitada la ventana dueña.
+                    Enabled = true;
                 }
                 else
                 {

@@ -25,7 +25,7 @@ namespace Forms.Tests
             Directory.Delete(dir, true);
         }
 
-        /// <summary>Answers the windows a handler opens: file dialogs with archivo, FrmContrasena with contrasena, others with OK.</summary>
+        /// <summary>Answers the windows a handler opens: file dialogs with archivo, FrmContrasena with contrasena, FrmCertificado by its "Generar CMS desde archivo", others with OK.</summary>
         private static void Contestar(Form ventana, string archivo, string contrasena)
         {
             FileDialog dialogo = ventana.GetType().Name == "DialogForm" ? Ventanas.Campo<FileDialog>(ventana, "owner") : null;
@@ -36,7 +36,8 @@ namespace Forms.Tests
                 return;
             }
             if (ventana is FrmContrasena) ((FrmContrasena)ventana).Contrasena = contrasena;
-            ventana.DialogResult = ventana is FrmCertificado ? DialogResult.Cancel : DialogResult.OK;
+            if (ventana is FrmCertificado) ventana.BeginInvoke((Action)(() => Ventanas.Llamar(ventana, "CMSarchivo_Click")));
+            else ventana.DialogResult = DialogResult.OK;
         }
 
         private List<string> CifrarPak(string contrasena)
@@ -50,20 +51,23 @@ namespace Forms.Tests
         }
 
         [Fact]
-        public void FrmPrincipal_ArchivoLimpio_GeneraPakYAbreFrmCertificado()
+        public void FrmPrincipal_ArchivoLimpio_GeneraPakCifraYQuedaHabilitada()
         {
             FileManager.DescomprimirArchivo(Path.Combine(App, "EVDALIA.cms"), Path.Combine(App, "BD") + Path.DirectorySeparatorChar);
             string datos = Path.Combine(dir, "ARV07.dat");
             File.WriteAllLines(datos, new[] { "10900123456EMPRESA DE PRUEBA SAS         20240131", "2CC00001234567830000001500000" });
             using (FrmPrincipal ventana = new FrmPrincipal())
             {
+                ventana.Show();
                 Ventanas.Campo<TextBox>(ventana, "txtArchivo").Text = datos;
                 FrmPrincipal.NombreArchivo = "ARV07.dat";
 
-                List<string> vistas = Ventanas.Responder(() => Ventanas.Llamar(ventana, "btnGenerar_Click"), v => Contestar(v, null, null));
+                List<string> vistas = Ventanas.Responder(() => Ventanas.Llamar(ventana, "btnGenerar_Click"), v => Contestar(v, Path.Combine(App, "Certificados", "jalbelor.p12"), "jalbelor"));
 
-                Assert.Equal(new[] { "PAK | No se encontraron inconsistencias y genero el archivo PAK.", "Origen Certificado Privado" }, vistas);
-                Assert.True(File.Exists(FrmPrincipal.rutaPak + "ARV07.pak"));
+                Assert.Equal(new[] { "PAK | No se encontraron inconsistencias y genero el archivo PAK.", "Origen Certificado Privado" }, vistas.Take(2));
+                Assert.Equal("Cifrado | Archivo cifrado exitosamente", vistas.Last());
+                Assert.True(File.Exists(FrmPrincipal.rutaPak + "ARV07.pak.cms"));
+                Assert.True(ventana.Enabled);
                 Directory.Delete(FrmPrincipal.rutaPak, true);
             }
         }
