@@ -313,6 +313,7 @@ namespace CoreEvdalia
             }
             catch (Exception)
             {
+                IsConectado = false;
                 return false;
             }
         }

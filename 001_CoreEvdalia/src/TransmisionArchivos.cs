@@ -77,7 +77,7 @@ namespace CoreEvdalia
 
                     memStream.Write(block, 0, bytesSize);
 
-                    args.downloaded = bytesSize;
+                    args.downloaded += bytesSize;
                     args.total = totSize;
 
                     if (bytesDownloaded != null)
@@ -89,9 +89,7 @@ namespace CoreEvdalia
                 s.Close();
                 memStream.Close();
 
-                FileStream fs = new FileStream(targetFolder + file, FileMode.Create);
-                fs.Write(fileData, 0, fileData.Length);
-                fs.Close();
+                File.WriteAllBytes(Path.Combine(targetFolder, file), fileData);
 
                 return true;
             }

@@ -237,7 +237,9 @@ public sealed class Criptografia
             MemoryStream memStr = new MemoryStream(text2decrypt);
             CryptoStream cryStr = new CryptoStream(memStr, trans, CryptoStreamMode.Read);
             Byte[] decrypted = new Byte[text2decrypt.Length];
-            cryStr.Read(decrypted, 0, decrypted.Length);
+            // Read puede devolver menos bytes de los pedidos: se lee hasta el final del flujo
+            int leidos = 0, bloque;
+            while ((bloque = cryStr.Read(decrypted, leidos, decrypted.Length - leidos)) > 0) leidos += bloque;
             String strDecryptedText = textConverter.GetString(decrypted).Trim();
             int i = strDecryptedText.Length;
             char caracter;

@@ -188,10 +188,9 @@ namespace SOLRITIX.Utilities
 
                 using (SqlConnection cnx = new SqlConnection(conexionString))
                 {
-                    consulta.Append(fi.OpenText().ReadToEnd());
+                    using (StreamReader lector = fi.OpenText()) consulta.Append(lector.ReadToEnd());
                     Server sq = new Server(new ServerConnection(cnx));
                     sq.ConnectionContext.ExecuteNonQuery(consulta.ToString());
-                    fi.OpenText().Close();
                     cnx.Close();
                 }
 
@@ -307,7 +306,7 @@ namespace SOLRITIX.Utilities
             }
             catch
             {
-                text = string.Empty;
+                throw;
             }
 
             return text;
@@ -499,7 +498,7 @@ namespace SOLRITIX.Utilities
 
             DataTable dataTable = ReturnQueryDataTable(conexion, text);
 
-            if (dataTable.Rows.Count > 6)
+            if (dataTable.Rows.Count > 0)
             {
                 dataTable.AsEnumerable().ToList().ForEach(dr =>
                 {

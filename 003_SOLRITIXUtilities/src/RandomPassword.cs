@@ -127,6 +127,7 @@ namespace SOLRITIX.Utilities
                 }
             }
 
+            rng.Dispose();
             return new string(password);
         }
 

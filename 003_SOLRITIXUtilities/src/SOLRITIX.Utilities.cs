@@ -492,12 +492,16 @@ namespace SOLRITIX.Utilities
                
                 //Enviamos el mensaje
                 smtpServidor.Send(correo);
-                // Dispose is reached only when Send returns without throwing.
-                smtpServidor.Dispose();
             }
             catch (SmtpException e)
             {
                 throw e;
+            }
+            finally
+            {
+                // Se liberan el servidor y el mensaje (con el logo y los adjuntos abiertos) aunque Send falle.
+                smtpServidor.Dispose();
+                correo.Dispose();
             }
         }
 

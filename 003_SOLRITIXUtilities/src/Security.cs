@@ -63,27 +63,25 @@ namespace SOLRITIX.Utilities
 
         public static void EncryptFile(string inputFilename, string outputFilename)
         {
-            FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read);
-            FileStream fout = new FileStream(outputFilename, FileMode.Create, FileAccess.Write);
+            using (FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read))
+            using (FileStream fout = new FileStream(outputFilename, FileMode.Create, FileAccess.Write))
+            {
+                DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
+                tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+                tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
-            DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
-            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
-            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+                ICryptoTransform encryptor = tripleDES.CreateEncryptor();
 
-            ICryptoTransform encryptor = tripleDES.CreateEncryptor();
+                using (CryptoStream cryptostream = new CryptoStream(fout, encryptor, CryptoStreamMode.Write))
+                {
+                    //lectura de archivo de entrada
+                    byte[] bin = new byte[fin.Length];
+                    fin.Read(bin, 0, (int)bin.Length);
 
-            CryptoStream cryptostream = new CryptoStream(fout, encryptor, CryptoStreamMode.Write);
-
-            //lectura de archivo de entrada
-            byte[] bin = new byte[fin.Length];
-            fin.Read(bin, 0, (int)bin.Length);
-
-            //escritura cifrada
-            cryptostream.Write(bin, 0, bin.Length);
-
-            cryptostream.Close();
-            fin.Close();
-            fout.Close();
+                    //escritura cifrada
+                    cryptostream.Write(bin, 0, bin.Length);
+                }
+            }
         }
         public static void DecryptFile(string inputFilename, string outputFilename)
         {
@@ -92,20 +90,20 @@ namespace SOLRITIX.Utilities
             tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
             // Abrir el stream de entrada
-            FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read);
+            using (FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read))
+            {
+                // Crear el una instancia de la clase de descifrado
+                ICryptoTransform decryptor = tripleDES.CreateDecryptor();
 
-            // Crear el una instancia de la clase de descifrado
-            ICryptoTransform decryptor = tripleDES.CreateDecryptor();
-
-            // Envolver el stream de entrada en un stream de descifrado
-            CryptoStream cryptostream = new CryptoStream(fin, decryptor, CryptoStreamMode.Read);
-
-            // Abrir el stream de salida
-            FileStream fout = new FileStream(outputFilename, FileMode.OpenOrCreate, FileAccess.Write);
-            StreamWriter swriter = new StreamWriter(fout, Encoding.GetEncoding(28591));
-            swriter.Write(new StreamReader(cryptostream).ReadToEnd());
-            swriter.Flush();
-            swriter.Close();
+                // Envolver el stream de entrada en un stream de descifrado
+                using (CryptoStream cryptostream = new CryptoStream(fin, decryptor, CryptoStreamMode.Read))
+                // Abrir el stream de salida; Create vacía un archivo existente
+                using (FileStream fout = new FileStream(outputFilename, FileMode.Create, FileAccess.Write))
+                {
+                    // Los bytes descifrados se escriben tal cual, sin pasar por texto
+                    cryptostream.CopyTo(fout);
+                }
+            }
         }
         /// <summary>
         /// Encriptar usando el cifrado TripleDES

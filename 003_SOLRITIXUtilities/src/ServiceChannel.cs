@@ -13,9 +13,9 @@ namespace SOLRITIX.Utilities
         #region Atributos
 
         //realizar las conexiones del contracto
-        private static string _urlConfiguracionEndpoint;
+        private string _urlConfiguracionEndpoint;
         //obtener el binding basic o webHttp
-        private static string _basicHttpBinding;
+        private string _basicHttpBinding;
 
         private ChannelFactory<T> _factoria;
         private T _canal;
@@ -126,8 +126,8 @@ namespace SOLRITIX.Utilities
         {
             lock (_lock)
             {
-                ((ICommunicationObject) _canal).Abort();
-                _factoria.Abort();
+                ((ICommunicationObject) _canal)?.Abort();
+                _factoria?.Abort();
             }
         }
 
@@ -140,8 +140,8 @@ namespace SOLRITIX.Utilities
             {
                 lock (_lock)
                 {
-                    ((ICommunicationObject) _canal).Close();
-                    _factoria.Close();
+                    ((ICommunicationObject) _canal)?.Close();
+                    _factoria?.Close();
                 }
             }
             catch (CommunicationException ex)
@@ -160,11 +160,16 @@ namespace SOLRITIX.Utilities
 
         private void InicializarCanal()
         {
-            //BasicHttpBinding Sintaxis
-            var binding = new BasicHttpBinding(_basicHttpBinding);
-            //EndpointAddress
-            var endpointAddress = new EndpointAddress(_urlConfiguracionEndpoint);
-            _factoria = new ChannelFactory<T>(binding, endpointAddress);
+            //Sin binding (constructor sin parámetros): end-point de la configuración con el nombre del contrato
+            if (_basicHttpBinding == null) _factoria = new ChannelFactory<T>(_urlConfiguracionEndpoint);
+            else
+            {
+                //BasicHttpBinding Sintaxis
+                var binding = new BasicHttpBinding(_basicHttpBinding);
+                //EndpointAddress
+                var endpointAddress = new EndpointAddress(_urlConfiguracionEndpoint);
+                _factoria = new ChannelFactory<T>(binding, endpointAddress);
+            }
             _canal = _factoria.CreateChannel();
             ((ICommunicationObject) _canal).Open();
         }

@@ -98,7 +98,7 @@ namespace SOLRITIX.Utilities
                 syncOrchestrator.RemoteProvider = new SqlSyncProvider(scopeDescription, connectionServer);
                 syncOrchestrator.Direction = SyncDirectionOrder.Upload;
 
-                ((SqlSyncProvider) syncOrchestrator.LocalProvider).ApplyChangeFailed += SynchronizationDataBaseSql_ApplyChangeFailed;
+                ((SqlSyncProvider) syncOrchestrator.RemoteProvider).ApplyChangeFailed += SynchronizationDataBaseSql_ApplyChangeFailed;
 
                 SyncOperationStatistics syncSatistics = syncOrchestrator.Synchronize();
 
@@ -161,7 +161,7 @@ namespace SOLRITIX.Utilities
         private static void SynchronizationDataBaseSql_ApplyChangeFailed(object sender, DbApplyChangeFailedEventArgs e)
         {
             ListMessage.Add(new Dictionary() {Code = Enums.Enums.Status.Conflict.ToString(), Description = e.Conflict.Type.ToString()});
-            ListMessage.Add(new Dictionary() {Code = Enums.Enums.Status.Error.ToString(), Description = e.Error.ToString()});
+            ListMessage.Add(new Dictionary() {Code = Enums.Enums.Status.Error.ToString(), Description = Convert.ToString(e.Error)});
         }
 
         #endregion

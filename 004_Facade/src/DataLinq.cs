@@ -74,23 +74,23 @@ namespace Facade
                     {
                         for (int i = 0; i < rd.FieldCount; i++)
                         {
-                            // The value's runtime type name is compared with the DbType enum name.
-                            // This works because Int32, String, DateTime and Guid are spelled the
-                            // same in both. A column whose value type matches none of the four
-                            // branches is not added to the dictionary.
-                            if (rd[i].GetType().Name.ToString() == DbType.Int32.ToString())
+                            // The column's type name is compared with the DbType enum name, so a
+                            // NULL value gets its type's default. This works because Int32, String,
+                            // DateTime and Guid are spelled the same in both. A column whose type
+                            // matches none of the four branches is not added to the dictionary.
+                            if (rd.GetFieldType(i).Name.ToString() == DbType.Int32.ToString())
                             {
                                 dataDictionary.Add(schemaTable.Rows[i].ItemArray[0].ToString(), Convert.IsDBNull(rd[i]) ? 0 : Convert.ToInt32(rd[i]));
                             }
-                            else if (rd[i].GetType().Name.ToString() == DbType.String.ToString())
+                            else if (rd.GetFieldType(i).Name.ToString() == DbType.String.ToString())
                             {
                                 dataDictionary.Add(schemaTable.Rows[i].ItemArray[0].ToString(), Convert.IsDBNull(rd[i]) ? null : Convert.ToString(rd[i]));
                             }
-                            else if (rd[i].GetType().Name.ToString() == DbType.DateTime.ToString())
+                            else if (rd.GetFieldType(i).Name.ToString() == DbType.DateTime.ToString())
                             {
                                 dataDictionary.Add(schemaTable.Rows[i].ItemArray[0].ToString(), Convert.IsDBNull(rd[i]) ? DateTime.MinValue : (DateTime)rd[i]);
                             }
-                            else if (rd[i].GetType().Name.ToString() == DbType.Guid.ToString())
+                            else if (rd.GetFieldType(i).Name.ToString() == DbType.Guid.ToString())
                             {
                                 dataDictionary.Add(schemaTable.Rows[i].ItemArray[0].ToString(), Convert.IsDBNull(rd[i]) ? Guid.Empty : (Guid)rd[i]);
                             }
@@ -268,9 +268,8 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    // Both arms convert to short, so the property must be Int16.
-                                    // SetValue throws if the property type differs.
-                                    PropertyInfo.SetValue(o, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    // Both arms are short; SetValue widens it for an Int32 property.
+                                    PropertyInfo.SetValue(o, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 // Col advances once per property whether or not a branch matched.
@@ -320,7 +319,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(Ar, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(Ar, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -366,7 +365,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(Inf, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(Inf, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -412,7 +411,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(O, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(O, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -458,7 +457,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(B, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(B, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -504,7 +503,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(E, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(E, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -550,7 +549,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(AR, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(AR, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -596,7 +595,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(AS, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(AS, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -642,7 +641,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(CA, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(CA, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -688,7 +687,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(DE, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(DE, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -734,7 +733,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(GL, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(GL, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -780,7 +779,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(M, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(M, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -826,7 +825,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(TR, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(TR, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;
@@ -872,7 +871,7 @@ namespace Facade
                                 }
                                 else if (rd[Col].GetType().Name.ToString() == DbType.Int16.ToString())
                                 {
-                                    PropertyInfo.SetValue(VA, Convert.IsDBNull(rd[Col]) ? 0 : Convert.ToInt16(rd[Col]), null);
+                                    PropertyInfo.SetValue(VA, Convert.IsDBNull(rd[Col]) ? (short)0 : Convert.ToInt16(rd[Col]), null);
                                 }
 
                                 Col = Col + 1;

@@ -226,8 +226,8 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                         try
                         {
                             // The public certificate goes in as the signature-checking key and the
-                            // private key as the decryption key. A failure here is only printed,
-                            // and the decompress step below still runs on whatever file exists.
+                            // private key as the decryption key. A failure here is printed and
+                            // rethrown, so nothing is decompressed and the outer catch logs it.
                             ProcesarSobrePorArchivo(args[1], nombreArchivo,
                                 llaveCifradoPublica, keyPrivada);
 
@@ -236,6 +236,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                         catch (Exception ex)
                         {
                             Console.WriteLine("Ocurrió un error al tratar de descifrar el archivo:\n" + ex.ToString());
+                            throw;
                         }
 
 
@@ -302,8 +303,8 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                     BatFileWriter.Close();
                     System.Diagnostics.Process.Start("cmd", "/c \"" + System.Windows.Forms.Application.StartupPath + @"\MAVUDDL.bat" + "\"");
                     #endregion
-                    // The log file name is the configured prefix plus "ErrorLog" plus the year,
-                    // month and day joined without separators or padding.
+                    // The log file name is the configured prefix plus "ErrorLog" plus the date as
+                    // yyyyMMdd.
                     ErrorLog(ConfigurationManager.AppSettings["ruta_archivos"] + @"ErrorLog", e.ToString() + " -- " + e.StackTrace);
                 }
             }
@@ -436,9 +437,9 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                     {
                         Console.WriteLine( string.Format("El resultado de la validación de firma para la llave {0} fue: {1}", result.Key.UID, result.Result.ToString()));
                     }
-                    // This waits for Enter whenever signature results exist, so a command-line run
-                    // blocks here until input arrives.
-                    Console.ReadLine();
+                    // This waits for Enter when signature results exist and the input is a console,
+                    // so a run with redirected input does not block.
+                    if (!Console.IsInputRedirected) Console.ReadLine();
                 }
                 File.Delete(tempFilename);
             }
@@ -495,8 +496,8 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
             string sDay, sMonth, sYear, sDate, sDay2;
             sDay = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
             sYear = DateTime.Now.Year.ToString();
-            sMonth = DateTime.Now.Month.ToString();
-            sDay2 = DateTime.Now.Day.ToString();
+            sMonth = DateTime.Now.Month.ToString("00");
+            sDay2 = DateTime.Now.Day.ToString("00");
             sDate = sYear + sMonth + sDay2;
             System.IO.StreamWriter sw = new System.IO.StreamWriter(sPathName + sDate, true);
             sw.WriteLine(sDay + sErrMsg);

@@ -43,7 +43,8 @@ namespace EVDALIA.WS.LogicaNegocio
                     {
                         dt.AsEnumerable().ToList().ForEach(tab =>
                         {
-                            if (tab.ItemArray[0].ToString().Contains(ifo.Tabla))
+                            // Cada fila es "esquema.[tabla]": se compara el nombre entero de la tabla
+                            if (tab.ItemArray[0].ToString().Split('.').Last().Trim('[', ']').Equals(ifo.Tabla, StringComparison.OrdinalIgnoreCase))
                                 returndata = true;
                         });
                     }
@@ -156,6 +157,7 @@ namespace EVDALIA.WS.LogicaNegocio
                 catch
                 {
                     tx.Dispose();
+                    throw;
                 }
             }
             return returndata;

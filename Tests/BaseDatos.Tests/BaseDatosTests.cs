@@ -21,13 +21,17 @@ namespace BaseDatos.Tests
         [Fact]
         public void ExiteRegistro_DevuelveElParametroDeSalida()
         {
-            Fun.EjecutarQuery(Conexion, "CREATE PROCEDURE " + procedimiento + " @Nombre nvarchar(50), @Existe int OUTPUT AS\n SELECT @Existe = COUNT(*) FROM PARAMETROS WHERE PRM_PARAMETRO = @Nombre");
+            Fun.EjecutarQuery(Conexion, "CREATE PROCEDURE " + procedimiento + " @Nombre nvarchar(50), @Existe int OUTPUT AS\n SELECT @Existe = COUNT(*) FROM PARAMETROS WHERE PRM_PARAMETRO = @Nombre\n" +
+                " SELECT PRM_VALOR AS Valor, CAST(NULL AS nvarchar(10)) AS Vacio FROM PARAMETROS WHERE PRM_PARAMETRO = @Nombre");
             try
             {
                 IDictionary<string, object> resultado = Singleton.GetInstance().ExiteRegistro(
                     new List<string> { "@Nombre," + DbType.String + ",VersionBaseDatos" }, new List<string> { "@Existe," + DbType.Int32 + ",4" }, procedimiento, "EVDALIAServidor");
 
                 Assert.Equal(1, Convert.ToInt32(resultado["@Existe"]));
+                Assert.Equal("1.00", resultado["Valor"]);
+                Assert.True(resultado.ContainsKey("Vacio"));
+                Assert.Null(resultado["Vacio"]);
             }
             finally
             {

@@ -51,6 +51,13 @@ namespace Utilities.Tests
             Assert.NotEqual(File.ReadAllBytes(original), File.ReadAllBytes(cifrado));
             Security.DecryptFile(cifrado, descifrado);
             Assert.Equal("linea 1\r\nlinea 2 del archivo", File.ReadAllText(descifrado));
+
+            // Bytes that are no text, over a longer file left from before: the same bytes come back.
+            byte[] binario = { 0x00, 0xF1, 0xFF, 0x80, 0x0A, 0xC3 };
+            File.WriteAllBytes(original, binario);
+            Security.EncryptFile(original, cifrado);
+            Security.DecryptFile(cifrado, descifrado);
+            Assert.Equal(binario, File.ReadAllBytes(descifrado));
             Directory.Delete(dir, true);
         }
 

@@ -83,7 +83,7 @@ namespace EVDALIA.WS.Persistencia.Repositorio
             {
                 using (command.Connection.CreateConnectionScope())
                 {
-                    command.ExecuteReader();
+                    command.ExecuteNonQuery();
                 }
             }
 

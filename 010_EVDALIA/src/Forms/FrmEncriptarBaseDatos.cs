@@ -103,6 +103,7 @@ namespace EVDALIA.Forms
             {
                 File.WriteAllBytes(d.FileName, archivo);
             }
+            d.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -85,7 +85,7 @@ namespace EVDALIA.Forms
 
         /// <summary>
         /// Saves the typed settings before testing, then builds the connection string that
-        /// Sincronizacion later uses. Only this button assigns Fun.ConexionStringServer.
+        /// Sincronizacion later uses; btnSincronizar_Click builds it again from the same fields.
         /// </summary>
         private void btnServerTest_Click(object sender, EventArgs e)
         {
@@ -114,10 +114,11 @@ namespace EVDALIA.Forms
                 // When Windows authentication is checked, the user and password are left out of
                 // the connection string.
                 Fun.ConexionStringServer = chkServer.Checked ? FunctionsSql.ReturnConnectionStringIntegratedSecurity(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text) : FunctionsSql.ReturnConnectionString(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text, txtOrigenUsuario.Text, txtOrigenContrasena.Text);
-                AgregarLogs(FunctionsSql.TestConexionSql(Fun.ConexionStringServer) ? string.Format(EvdaliaResource.ConexionServer, txtOrigenServer.Text) : string.Format(EvdaliaResource.ErrorConexionServer, txtOrigenServer.Text));
-                // The group is locked whether the test passed or failed, because both outcomes
-                // only write a log line.
-                grpServer.Enabled = false;
+                var conectado = FunctionsSql.TestConexionSql(Fun.ConexionStringServer);
+                AgregarLogs(conectado ? string.Format(EvdaliaResource.ConexionServer, txtOrigenServer.Text) : string.Format(EvdaliaResource.ErrorConexionServer, txtOrigenServer.Text));
+                // The group is locked only when the test passed, so a failed test leaves the fields
+                // open for correction.
+                grpServer.Enabled = !conectado;
             }
             catch
             {
@@ -167,8 +168,7 @@ namespace EVDALIA.Forms
         }
 
         /// <summary>
-        /// Mirrors btnServerTest_Click for the destination. Only this button assigns
-        /// Fun.ConexionStringCliente.
+        /// Mirrors btnServerTest_Click for the destination.
         /// </summary>
         private void btnDestinoTest_Click(object sender, EventArgs e)
         {
@@ -193,8 +193,9 @@ namespace EVDALIA.Forms
                 configXml.GrabarConfiguracion();
                 Fun.BaseDeDatosCliente = txtDestinoBaseDeDatos.Text;
                 Fun.ConexionStringCliente = chkCliente.Checked ? FunctionsSql.ReturnConnectionStringIntegratedSecurity(txtDestinoCliente.Text, txtDestinoBaseDeDatos.Text) : FunctionsSql.ReturnConnectionString(txtDestinoCliente.Text, txtDestinoBaseDeDatos.Text, txtDestinoUsuario.Text, txtDestinoContrasena.Text);
-                AgregarLogs(FunctionsSql.TestConexionSql(Fun.ConexionStringCliente) ? string.Format(EvdaliaResource.ConexionServer, txtDestinoCliente.Text) : string.Format(EvdaliaResource.ErrorConexionServer, txtDestinoCliente.Text));
-                grpCliente.Enabled = false;
+                var conectado = FunctionsSql.TestConexionSql(Fun.ConexionStringCliente);
+                AgregarLogs(conectado ? string.Format(EvdaliaResource.ConexionServer, txtDestinoCliente.Text) : string.Format(EvdaliaResource.ErrorConexionServer, txtDestinoCliente.Text));
+                grpCliente.Enabled = !conectado;
             }
             catch
             {
@@ -204,7 +205,8 @@ namespace EVDALIA.Forms
 
         /// <summary>
         /// Checks the fields of both sides and the version, and starts the worker only when no
-        /// error was collected. The button is disabled here and stays disabled after the run ends.
+        /// error was collected, with the connection strings built from the fields (as the test
+        /// buttons build them). The button is disabled here and stays disabled after the run ends.
         /// </summary>
         private void btnSincronizar_Click(object sender, EventArgs e)
         {
@@ -218,6 +220,8 @@ namespace EVDALIA.Forms
                 MostrarMensaje(Fun.ListaErrores);
                 return;
             }
+            Fun.ConexionStringServer = chkServer.Checked ? FunctionsSql.ReturnConnectionStringIntegratedSecurity(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text) : FunctionsSql.ReturnConnectionString(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text, txtOrigenUsuario.Text, txtOrigenContrasena.Text);
+            Fun.ConexionStringCliente = chkCliente.Checked ? FunctionsSql.ReturnConnectionStringIntegratedSecurity(txtDestinoCliente.Text, txtDestinoBaseDeDatos.Text) : FunctionsSql.ReturnConnectionString(txtDestinoCliente.Text, txtDestinoBaseDeDatos.Text, txtDestinoUsuario.Text, txtDestinoContrasena.Text);
             Cursor = Cursors.WaitCursor;
             btnSincronizar.Enabled = false;
             backgroundWorker.RunWorkerAsync();
@@ -348,10 +352,15 @@ namespace EVDALIA.Forms
 
         /// <summary>
         /// The table is bound to the grid again after each row, and the selection is cleared so no
-        /// row stays highlighted.
+        /// row stays highlighted. A call from the worker thread is passed to the window's thread.
         /// </summary>
         private void AgregarLogs(string logs)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(AgregarLogs), logs);
+                return;
+            }
             var dr = _dataTable.NewRow();
             dr[0] = DateTime.Now.ToLongTimeString();
             dr[1] = logs;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IdentityModel.Tokens;
 using CoreEvdalia;
@@ -53,7 +54,8 @@ namespace EVDALIA.WS.ServiceImplementation.Cls
                 {
                     throw new SecurityTokenException(WsResource.AccesoDenegadoContraseña);
                 }
-                if (!cryptorEngine.Descifrar(WsResource.Usuario).Equals(cryptorEngine.Descifrar(autenticacion.Usuario)) || !cryptorEngine.Descifrar(WsResource.Contraseña).Equals(cryptorEngine.Descifrar(autenticacion.Contrasena)))
+                // El usuario y la contraseña del servicio (cifrados) son ajustes de la configuración del host
+                if (!cryptorEngine.Descifrar(ConfigurationManager.AppSettings["Usuario"]).Equals(cryptorEngine.Descifrar(autenticacion.Usuario)) || !cryptorEngine.Descifrar(ConfigurationManager.AppSettings["Contraseña"]).Equals(cryptorEngine.Descifrar(autenticacion.Contrasena)))
                 {
                     throw new SecurityTokenException(WsResource.AccesoDenegadoUsuarioContraseñaInvalida);
                 }

@@ -91,23 +91,5 @@ namespace EVDALIA.WS.ServiceImplementation.Resources {
                 return ResourceManager.GetString("AccesoDenegadoUsuarioContraseñaInvalida", resourceCulture);
             }
         }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to 170-156-141-148-195-4-218-42-63-175-193-209-114-21-36-92.
-        /// </summary>
-        public static string Contraseña {
-            get {
-                return ResourceManager.GetString("Contraseña", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to 4-39-155-209-66-78-202-11-14-60-51-171-87-140-223-53.
-        /// </summary>
-        public static string Usuario {
-            get {
-                return ResourceManager.GetString("Usuario", resourceCulture);
-            }
-        }
     }
 }
