@@ -42,6 +42,37 @@ namespace Cifrado.Tests
             Assert.Equal(File.ReadAllLines(Path.Combine(salida, "ARV01.txt")), File.ReadAllLines(Path.Combine(abierto, "ARV01.txt")));
         }
 
+        [Fact]
+        public void PakCms_ArchivoConErrores_NoGeneraPak()
+        {
+            string dat = Path.Combine(dir, "ARV02.dat");
+            string salida = Path.Combine(dir, "salida");
+            File.WriteAllLines(dat, new[] { "10900123456EMPRESA DE PRUEBA SAS         20240131", "2XX00001234567830000001500000" });
+
+            Assert.Contains("Se encontraron inconsistencias",
+                Ejecutar("-pakcms", dat.Replace('/', '\\'), salida, "ARV02", llaves.Ruta("remitente.p12"), Llaves.Contrasena));
+            Assert.False(File.Exists(Path.Combine(salida, "ARV02.pak")) || File.Exists(Path.Combine(salida, "ARV02.pak.cms")));
+        }
+
+        [Fact]
+        public void DpakCms_SobreIlegible_NoDescomprimeElPakAnteriorYRegistraElError()
+        {
+            string dat = Path.Combine(dir, "ARV03.dat");
+            string salida = Path.Combine(dir, "salida");
+            File.WriteAllLines(dat, new[] { "10900123456EMPRESA DE PRUEBA SAS         20240131", "2CC00001234567830000001500000" });
+            Ejecutar("-pak", dat.Replace('/', '\\'), salida, "ARV03");
+            File.WriteAllText(Path.Combine(salida, "ARV03.pak.cms"), "no es un sobre PKCS#7");
+
+            string abierto = Path.Combine(dir, "abierto");
+            string impreso = Ejecutar("-dpakcms", Path.Combine(salida, "ARV03.pak.cms"),
+                llaves.Ruta("remitente.cer"), Path.Combine(app, "Certificados", "jalbelor.p12"), "jalbelor", abierto);
+
+            Assert.Contains("error al tratar de descifrar el archivo", impreso);
+            Assert.DoesNotContain("descomprimido exitosamente", impreso);
+            Assert.False(Directory.Exists(abierto));
+            Assert.Contains(Directory.GetFiles(app, "*ErrorLog*", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("ProcesarSobrePorArchivo"));
+        }
+
         private string Ejecutar(params string[] args)
         {
             return copia.Ejecutar(args);

@@ -157,5 +157,37 @@ namespace Forms.Tests
                 Assert.Contains("CommandText", logs);
             }
         }
+
+        [Fact]
+        public void FrmSincronizacion_SincronizarSinProbar_ConectaConLosCamposYRegistraEnLaVentana()
+        {
+            Fun.ConexionStringServer = Fun.ConexionStringCliente = string.Empty;
+            using (FrmSincronizacion ventana = new FrmSincronizacion())
+            {
+                ventana.Show();
+                DataTable logs = Ventanas.Campo<DataTable>(ventana, "_dataTable");
+                List<int> hilos = new List<int>();
+                logs.RowChanged += (s, e) => hilos.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                foreach (string lado in new[] { "chkServer", "chkCliente" }) Ventanas.Campo<CheckBox>(ventana, lado).Checked = false;
+                foreach (string campo in new[] { "txtOrigenServer", "txtDestinoCliente" }) Ventanas.Campo<TextBox>(ventana, campo).Text = "127.0.0.1,14330";
+                foreach (string campo in new[] { "txtOrigenBaseDeDatos", "txtDestinoBaseDeDatos" }) Ventanas.Campo<TextBox>(ventana, campo).Text = "EVDALIAServidor";
+                foreach (string campo in new[] { "txtOrigenUsuario", "txtDestinoUsuario" }) Ventanas.Campo<TextBox>(ventana, campo).Text = "sa";
+                foreach (string campo in new[] { "txtOrigenContrasena", "txtDestinoContrasena" }) Ventanas.Campo<TextBox>(ventana, campo).Text = "evdalia";
+                var trabajador = Ventanas.Campo<System.ComponentModel.BackgroundWorker>(ventana, "backgroundWorker");
+
+                List<string> vistas = Ventanas.Responder(() =>
+                {
+                    Ventanas.Llamar(ventana, "btnSincronizar_Click");
+                    while (trabajador.IsBusy) Application.DoEvents();
+                }, v => v.DialogResult = DialogResult.OK);
+
+                string esperada = "Data Source=127.0.0.1,14330;Initial Catalog=EVDALIAServidor;Integrated Security=False;User ID=sa;Password=evdalia";
+                Assert.Equal(esperada, Fun.ConexionStringServer);
+                Assert.Equal(esperada, Fun.ConexionStringCliente);
+                Assert.Contains("CommandText", string.Join("\n", logs.AsEnumerable().Select(r => r[1].ToString())));
+                Assert.Single(vistas);
+                Assert.All(hilos, h => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, h));
+            }
+        }
     }
 }
