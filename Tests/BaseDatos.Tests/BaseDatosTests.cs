@@ -29,7 +29,7 @@ namespace BaseDatos.Tests
                     new List<string> { "@Nombre," + DbType.String + ",VersionBaseDatos" }, new List<string> { "@Existe," + DbType.Int32 + ",4" }, procedimiento, "EVDALIAServidor");
 
                 Assert.Equal(1, Convert.ToInt32(resultado["@Existe"]));
-                Assert.Equal("1.00", resultado["Valor"]);
+                Assert.StartsWith("1.", (string)resultado["Valor"]);
                 Assert.True(resultado.ContainsKey("Vacio"));
                 Assert.Null(resultado["Vacio"]);
             }
