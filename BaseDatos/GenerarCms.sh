@@ -6,7 +6,7 @@
 # Uso: bash BaseDatos/GenerarCms.sh [carpeta de salida de EVDALIA.exe]
 set -euo pipefail
 raiz="$(cd "$(dirname "$0")/.." && pwd)"
-destino="${1:-$raiz/010_EVDALIA/bin/Debug/net48}"
+destino="${1:-$raiz/EVDALIA/bin/Debug/net48}"
 standin="$raiz/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
 [ -f "$standin" ] || dotnet build "$raiz/stubs/SqlServer/SqlServer.csproj" -v q -nologo >/dev/null
 tmp="$(mktemp -d)"

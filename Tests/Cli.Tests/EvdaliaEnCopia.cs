@@ -20,7 +20,7 @@ namespace Cli.Tests
         {
             Dir = Path.Combine(Path.GetTempPath(), prefijo + Guid.NewGuid().ToString("N"));
             App = Path.Combine(Dir, "app");
-            string salida = Path.Combine(Raiz, "010_EVDALIA", "bin", "Debug", "net48");
+            string salida = Path.Combine(Raiz, "EVDALIA", "bin", "Debug", "net48");
             foreach (string carpeta in Directory.GetDirectories(salida, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(Path.Combine(App, carpeta.Substring(salida.Length + 1)));
             foreach (string archivo in Directory.GetFiles(salida, "*", SearchOption.AllDirectories))
