@@ -335,14 +335,14 @@ namespace EVDALIA.WS.Persistencia.UnidadTrabajo {
                 this.SaveChanges();
     
                 // Mark everything as unchanged
-                var steDictionary = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
+                var steEntities = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
                                                      .Where(entry => entry.Entity != null && (entry.Entity is global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker))
                                                      .Select(entry => entry.Entity as global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker);
     
                 // ToList takes a snapshot before any tracker is touched and supplies the List
                 // ForEach method. Resetting the trackers keeps them in step with the context, so
                 // the next ApplyChanges does not resend changes that are already saved.
-                steDictionary.ToList().ForEach(ste => ste.MarkAsUnchanged());
+                steEntities.ToList().ForEach(ste => ste.MarkAsUnchanged());
             }
             catch (OptimisticConcurrencyException ex)
             {
@@ -352,11 +352,11 @@ namespace EVDALIA.WS.Persistencia.UnidadTrabajo {
                 this.SaveChanges();
     
                 // Mark everything as unchanged
-                var steDictionary = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
+                var steEntities = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
                                                     .Where(entry => entry.Entity != null && (entry.Entity is global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker))
                                                     .Select(entry => entry.Entity as global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker);
     
-                steDictionary.ToList().ForEach(ste => ste.MarkAsUnchanged());
+                steEntities.ToList().ForEach(ste => ste.MarkAsUnchanged());
             }
         }
     
@@ -369,11 +369,11 @@ namespace EVDALIA.WS.Persistencia.UnidadTrabajo {
             this.SaveChanges();
     
             // Mark everything as unchanged
-            var steDictionary = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
+            var steEntities = ObjectStateManager.GetObjectStateEntries(~System.Data.EntityState.Detached)
                                                 .Where(entry => entry.Entity != null && (entry.Entity is global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker))
                                                 .Select(entry => entry.Entity as global::EVDALIA.WS.Infraestructura.Entidades.IObjectWithChangeTracker);
     
-            steDictionary.ToList().ForEach(ste => ste.MarkAsUnchanged());
+            steEntities.ToList().ForEach(ste => ste.MarkAsUnchanged());
         }
 
         /// <summary>
