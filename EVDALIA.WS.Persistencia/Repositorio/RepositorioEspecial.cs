@@ -32,14 +32,14 @@ namespace EVDALIA.WS.Persistencia.Repositorio
 
         public IEnumerable<ScriptTablaResult> CrearScriptTabla(string tabla)
         {
-            var parametrosTVP = new List<SqlParameter>()
+            var parametros = new List<SqlParameter>()
             {
                 new SqlParameter() {ParameterName = "@TableName", DbType = System.Data.DbType.String ,Value = tabla, IsNullable = true}
             };
 
             // The procedure name and the @TableName parameter name must match the stored
             // procedure's signature, or the call fails when executed.
-            using (var command = _objContext.CreateStoreCommand("PA_EVDALIA_CrearScriptTabla", System.Data.CommandType.StoredProcedure, parametrosTVP.ToArray()))
+            using (var command = _objContext.CreateStoreCommand("PA_EVDALIA_CrearScriptTabla", System.Data.CommandType.StoredProcedure, parametros.ToArray()))
             {
                 // ExecuteReader needs an open connection; the scope keeps it open until the reader
                 // is done.
@@ -48,9 +48,7 @@ namespace EVDALIA.WS.Persistencia.Repositorio
                 {
                     // ToArray reads every row before the reader and scope are disposed; a lazy
                     // sequence would be enumerated after the reader closed.
-                    var result = reader.Materialize<ScriptTablaResult>().ToArray();
-
-                    return result;
+                    return reader.Materialize<ScriptTablaResult>().ToArray();
                 }
             }
         }
@@ -64,8 +62,7 @@ namespace EVDALIA.WS.Persistencia.Repositorio
                 using (var reader = command.ExecuteReader())
                 {
                     // Materialized early for the same reason as in CrearScriptTabla.
-                    var result = reader.Materialize<CrearScriptProcedimientoResult>().ToArray();
-                    return result;
+                    return reader.Materialize<CrearScriptProcedimientoResult>().ToArray();
                 }
             }
 
@@ -74,12 +71,12 @@ namespace EVDALIA.WS.Persistencia.Repositorio
 
         public void NotificaActualizacionEvdalia(string tipoActualizacion)
         {
-            var parametrosTVP = new List<SqlParameter>()
+            var parametros = new List<SqlParameter>()
             {
                 new SqlParameter() {ParameterName = "@TipoActualizacion", DbType = System.Data.DbType.String ,Value = tipoActualizacion, IsNullable = true}
             };
 
-            using (var command = _objContext.CreateStoreCommand("PA_EVDALIA_NotificaActualizacionEvdalia", System.Data.CommandType.StoredProcedure, parametrosTVP.ToArray()))
+            using (var command = _objContext.CreateStoreCommand("PA_EVDALIA_NotificaActualizacionEvdalia", System.Data.CommandType.StoredProcedure, parametros.ToArray()))
             {
                 using (command.Connection.CreateConnectionScope())
                 {
