@@ -251,19 +251,19 @@ namespace EVDALIA.Forms
         /// </summary>
         private void Sincronizacion()
         {
-            backgroundWorker.ReportProgress(1);
+            backgroundWorker.ReportProgress((int)TipoMensaje.Inicial);
             //Nombre del Scope
             var scope = txtVersion.Text.Trim();
 
             // This list is taken before any cleanup, so it includes the client's tracking tables,
             // which are dropped one by one at step 5.
-            backgroundWorker.ReportProgress(2);
+            backgroundWorker.ReportProgress((int)TipoMensaje.ObtenerTodasTablasExistente);
             //consultar las tablas existentes cliente
             var tablasExistentesCliente = FunctionsSql.GetAllTheDataBaseTables(Fun.ConexionStringCliente);
 
             // Clears leftover tracking, trigger and scope tables on the origin before a new scope
             // is provisioned.
-            backgroundWorker.ReportProgress(3);
+            backgroundWorker.ReportProgress((int)TipoMensaje.EliminarTablasTracking);
             //Eliminar tabla en origen cuando tablas _tracking y _triggerUpdate
             EliminarTablaTriggerSp(Fun.ConexionStringServer);
 
@@ -271,7 +271,7 @@ namespace EVDALIA.Forms
             var spCliente = FunctionsSql.GetAllStoredProcedures(Fun.ConexionStringCliente);
 
             //Eliminando Procedimientos almacenados del Cliente
-            backgroundWorker.ReportProgress(4);
+            backgroundWorker.ReportProgress((int)TipoMensaje.ObtenerSpCliente);
             // Stored procedures go first, so no procedure is left pointing at a table that is
             // about to be dropped.
             if (spCliente.AsEnumerable().Any())
@@ -280,42 +280,42 @@ namespace EVDALIA.Forms
             }
 
             //Eliminando Tablas del Cliente
-            backgroundWorker.ReportProgress(5);
+            backgroundWorker.ReportProgress((int)TipoMensaje.EliminarSP);
             if (tablasExistentesCliente.AsEnumerable().Any()) tablasExistentesCliente.AsEnumerable().ToList().ForEach(x => FunctionsSql.DeleteTable(Fun.ConexionStringCliente, x.ItemArray[0].ToString()));
             //Validando si existe el scope existe en Server para no ser creado
-            backgroundWorker.ReportProgress(6);
+            backgroundWorker.ReportProgress((int)TipoMensaje.EliminarTablas);
             // The scope is created only when the lookup finds no row. Because the lookup turns any
             // query error into "not found", a failed lookup also leads to a create attempt.
             if (!ConsultarScopeName(scope)) SynchronizationDataBaseSql.Server(Fun.ConexionStringServer, scope);
-            backgroundWorker.ReportProgress(7);
-            backgroundWorker.ReportProgress(8);
+            backgroundWorker.ReportProgress((int)TipoMensaje.CrearTablasServer);
+            backgroundWorker.ReportProgress((int)TipoMensaje.InicioSincronizacion);
             //Sincronizando Objetos del origen al Destino
             SynchronizationDataBaseSql.Client(Fun.ConexionStringServer, Fun.ConexionStringCliente, scope);
 
             // The default prefix "PA_" exports only the matching procedures, and an empty box
             // exports them all. The script file is built from the origin server and database names
             // only, and its path is kept so Retornar can delete it.
-            backgroundWorker.ReportProgress(9);
+            backgroundWorker.ReportProgress((int)TipoMensaje.SincronizacionOk);
             //Creando sql para sincronizar los procedimientos del origen al destino
             _rutaSp = !string.IsNullOrEmpty(txtStoredProcedure.Text)
                 ? FunctionsSql.ReturnTypeStoredProcedureDataBase(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text, Application.StartupPath + "\\",
                     txtStoredProcedure.Text)
                 : FunctionsSql.ReturnAllStoredProcedureDataBase(txtOrigenServer.Text, txtOrigenBaseDeDatos.Text, Application.StartupPath + "\\");
 
-            backgroundWorker.ReportProgress(10);
+            backgroundWorker.ReportProgress((int)TipoMensaje.ObtenerSpExistenteOrg);
             //Ejecutar sql de stored procedure en el destino
             Fun.EjecutarScriptSql(Fun.ConexionStringCliente, _rutaSp);
 
-            backgroundWorker.ReportProgress(11);
-            backgroundWorker.ReportProgress(12);
+            backgroundWorker.ReportProgress((int)TipoMensaje.CrearSpTextDestino);
+            backgroundWorker.ReportProgress((int)TipoMensaje.SincronizaOrgaDes);
             var listComand = SynchronizationDataBaseSql.ExecuteSync(Fun.ConexionStringServer, Fun.ConexionStringCliente, scope);
-            backgroundWorker.ReportProgress(13);
+            backgroundWorker.ReportProgress((int)TipoMensaje.SincrinizaOrgaDesOk);
             // Code and Description are joined with no separator between them.
             listComand.ForEach(reg => AgregarLogs(string.Format("{0}{1}", reg.Code, reg.Description)));
             //Eliminando tablas  *_tracking y *_triggerUpdate y procedimientos almacenados
-            backgroundWorker.ReportProgress(14);
+            backgroundWorker.ReportProgress((int)TipoMensaje.IngresaDetalleSync);
 
-            backgroundWorker.ReportProgress(15);
+            backgroundWorker.ReportProgress((int)TipoMensaje.PreparaNvaBd);
             // Both sides are cleaned after the sync, so neither keeps tracking tables, triggers or
             // scope tables between runs.
             EliminarTablaTriggerSp(Fun.ConexionStringCliente);
@@ -337,7 +337,7 @@ namespace EVDALIA.Forms
                 FunctionsSql.ExecuteQuery(Fun.ConexionStringCliente, string.Format(SqlResource.ReIndexAllTable, table));
             });
 
-            backgroundWorker.ReportProgress(17);
+            backgroundWorker.ReportProgress((int)TipoMensaje.FinalizaSincronizacion);
         }
 
         /// <summary>
