@@ -164,8 +164,8 @@ namespace EVDALIA
             {
                 string msg = "El certificado {0} solo es válido a partir de: {1} "
                     , uid = llave.UID
-                    , exp_date = llave.CreationDate.ToLocalTime().ToString();
-                MessageBox.Show(string.Format(msg, uid, exp_date), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    , fecha_inicio = llave.CreationDate.ToLocalTime().ToString();
+                MessageBox.Show(string.Format(msg, uid, fecha_inicio), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -195,16 +195,16 @@ namespace EVDALIA
                 txt = "Certificados con llave pública. RECEPTOR";
             }
             store.Open(OpenFlags.ReadWrite | OpenFlags.OpenExistingOnly);
-            X509Certificate2Collection storecollection2 = store.Certificates;
+            X509Certificate2Collection certificados = store.Certificates;
             // Only certificates whose validity period covers the current time are offered; with
             // validOnly false the chain is not verified.
-            X509Certificate2Collection storecollection33 = storecollection2.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+            X509Certificate2Collection certificadosVigentes = certificados.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
             // Mono does not implement X509Certificate2UI, so there the valid certificates are taken as listed.
-            X509Certificate2Collection storecollection3 = Type.GetType("Mono.Runtime") != null ? storecollection33 : X509Certificate2UI.SelectFromCollection(storecollection33, txt, "Seleccione un certificado de la lista", X509SelectionFlag.SingleSelection);
+            X509Certificate2Collection certificadosElegidos = Type.GetType("Mono.Runtime") != null ? certificadosVigentes : X509Certificate2UI.SelectFromCollection(certificadosVigentes, txt, "Seleccione un certificado de la lista", X509SelectionFlag.SingleSelection);
 
             // The picker returns an empty collection when nothing is chosen, so this index then
             // throws and the caller's catch shows the error.
-            return storecollection3[0];
+            return certificadosElegidos[0];
         }
     }
 }
