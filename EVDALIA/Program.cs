@@ -66,7 +66,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                         // Takes the part after the last backslash, so "C:\datos\ARV01.mdb" gives
                         // "ARV01.mdb". A path without a backslash is used whole, because -1 + 1 =
                         // 0.
-                        string nombreArchivo = args[1].ToString().Substring(args[1].ToString().LastIndexOf(@"\") + 1);
+                        string nombreArchivo = args[1].Substring(args[1].LastIndexOf(@"\") + 1);
 
                         lstCondiciones.Clear();
                         FileManager.BulkArchivo(args[1], args[1].Substring(args[1].LastIndexOf(@"\") + 1), "");
@@ -114,7 +114,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                     else if (args[0] == "-pakcms")
                     {
                         //Rutas de los certificados
-                        var llaveCifrado = args[4];
+                        var rutaLlaveFirma = args[4];
 
                         //Parámetros para bulk insert db aps
                         List<string> lstCondiciones = new List<string>();//Lista para el envio de condiciones a los procedimientos almacenados
@@ -123,7 +123,7 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
                         Informacion_ArchivoCollection estadisticas = new Informacion_ArchivoCollection();//Colección con las estadisticas del proceso
                         Singleton InstanciaClase = Singleton.GetInstance();
 
-                        string nombreArchivo = args[1].ToString().Substring(args[1].ToString().LastIndexOf(@"\") + 1);
+                        string nombreArchivo = args[1].Substring(args[1].LastIndexOf(@"\") + 1);
                         lstCondiciones.Clear();
                         FileManager.BulkArchivo(args[1], args[1].Substring(args[1].LastIndexOf(@"\") + 1), "");
                         FileManager.ProcesaArchivo(args[3]);
@@ -174,8 +174,8 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
 
                             EncxCipherKey cipherFirma;
                             // The file in args[4] is opened with the password in args[5] and used
-                            // as the signing key, whatever the variable name says.
-                            if (!SolicitarContrasena(llaveCifrado, args[5], out cipherFirma)) return;
+                            // as the signing key.
+                            if (!SolicitarContrasena(rutaLlaveFirma, args[5], out cipherFirma)) return;
                             if (!CheckValidity(cipherFirma)) return;
 
                             //Process the pak.cms files
@@ -493,14 +493,14 @@ FileManager.DescomprimirArchivo(app_path + @"\EVDALIA.cms", app_path + @"\BD\");
         /// </summary>
         public static void ErrorLog(string sPathName, string sErrMsg)
         {
-            string sDay, sMonth, sYear, sDate, sDay2;
-            sDay = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
+            string sTimestamp, sMonth, sYear, sDate, sDay;
+            sTimestamp = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " ==> ";
             sYear = DateTime.Now.Year.ToString();
             sMonth = DateTime.Now.Month.ToString("00");
-            sDay2 = DateTime.Now.Day.ToString("00");
-            sDate = sYear + sMonth + sDay2;
+            sDay = DateTime.Now.Day.ToString("00");
+            sDate = sYear + sMonth + sDay;
             System.IO.StreamWriter sw = new System.IO.StreamWriter(sPathName + sDate, true);
-            sw.WriteLine(sDay + sErrMsg);
+            sw.WriteLine(sTimestamp + sErrMsg);
             sw.Flush();
             sw.Close();
         }
