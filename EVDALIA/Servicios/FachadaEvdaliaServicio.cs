@@ -103,9 +103,9 @@ namespace EVDALIA.Servicios
                 // The whole response is kept and the script read after Cerrar. A missing output
                 // therefore raises after the channel is closed, and the catch then calls Abortar
                 // on it.
-                ResponseObtenerScriptProcedimientoAlmacenados ROPA = canal.Contrato.ObtenerScriptProcedimientoAlmacenados(RObtenerScriptProcedimientoAlmacenados);
+                ResponseObtenerScriptProcedimientoAlmacenados respuesta = canal.Contrato.ObtenerScriptProcedimientoAlmacenados(RObtenerScriptProcedimientoAlmacenados);
                 canal.Cerrar();
-                return ROPA.OutputScriptProcedimientoAlmacenados.ScriptProcedimientoAlmacenados;
+                return respuesta.OutputScriptProcedimientoAlmacenados.ScriptProcedimientoAlmacenados;
             }
             catch (Exception ex)
             {
