@@ -66,17 +66,17 @@ namespace SOLRITIX.Utilities
             using (FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read))
             using (FileStream fout = new FileStream(outputFilename, FileMode.Create, FileAccess.Write))
             {
-                DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
-                tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
-                tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+                DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+                des.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+                des.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
-                ICryptoTransform encryptor = tripleDES.CreateEncryptor();
+                ICryptoTransform encryptor = des.CreateEncryptor();
 
                 using (CryptoStream cryptostream = new CryptoStream(fout, encryptor, CryptoStreamMode.Write))
                 {
                     //lectura de archivo de entrada
                     byte[] bin = new byte[fin.Length];
-                    fin.Read(bin, 0, (int)bin.Length);
+                    fin.Read(bin, 0, bin.Length);
 
                     //escritura cifrada
                     cryptostream.Write(bin, 0, bin.Length);
@@ -85,15 +85,15 @@ namespace SOLRITIX.Utilities
         }
         public static void DecryptFile(string inputFilename, string outputFilename)
         {
-            DESCryptoServiceProvider tripleDES = new DESCryptoServiceProvider();
-            tripleDES.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
-            tripleDES.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+            DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+            des.Key = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
+            des.IV = ASCIIEncoding.ASCII.GetBytes(Password.Substring(0, 8));
 
             // Abrir el stream de entrada
             using (FileStream fin = new FileStream(inputFilename, FileMode.Open, FileAccess.Read))
             {
                 // Crear el una instancia de la clase de descifrado
-                ICryptoTransform decryptor = tripleDES.CreateDecryptor();
+                ICryptoTransform decryptor = des.CreateDecryptor();
 
                 // Envolver el stream de entrada en un stream de descifrado
                 using (CryptoStream cryptostream = new CryptoStream(fin, decryptor, CryptoStreamMode.Read))
