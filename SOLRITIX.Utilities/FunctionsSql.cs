@@ -30,9 +30,9 @@ namespace SOLRITIX.Utilities
         {
             try
             {
-                string text = string.Format(UtilitiesResource.ConexionMaster, server);
+                string conexion = string.Format(UtilitiesResource.ConexionMaster, server);
 
-                return ReturnQueryDataTable(text, ResourceAccessor.fs());
+                return ReturnQueryDataTable(conexion, ResourceAccessor.fs());
             }
             catch (Exception e)
             {
@@ -292,14 +292,14 @@ namespace SOLRITIX.Utilities
 
                         using (SqlDataReader dr = command.ExecuteReader())
                         {
-                            StringBuilder inta = new StringBuilder();
+                            StringBuilder definicion = new StringBuilder();
 
                             while (dr.Read())
                             {
-                                inta.AppendLine(dr[0].ToString().Trim());
+                                definicion.AppendLine(dr[0].ToString().Trim());
                             }
 
-                            text = inta.ToString();
+                            text = definicion.ToString();
                         }
                     }
                 }

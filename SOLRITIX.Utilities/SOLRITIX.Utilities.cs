@@ -517,8 +517,7 @@ namespace SOLRITIX.Utilities
             // Loads an HTML template and replaces its keys with values.
             BodyContext contexto = new BodyContext();
             //Leemos el archivo de la plantilla del correo
-            var streamReader = File.ReadAllText(ruta + html);
-            contexto.BodyText = streamReader;
+            contexto.BodyText = File.ReadAllText(ruta + html);
             // If email is null, the template is returned unchanged. If email is not null,
             // KeysCuerpoCorreoList must not be null.
             if (email != null){
