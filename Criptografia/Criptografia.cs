@@ -28,8 +28,7 @@ public sealed class Criptografia
                 int i = 0;
                 for(i = 0; i < arr.Length;i++)
                 {
-                    int num = arr[i];
-                    strChar += num.ToString()  + "-";
+                    strChar += arr[i].ToString() + "-";
                     
                 }
                 cadena = strChar.Substring(0, strChar.Length - 1);
@@ -45,9 +44,7 @@ public sealed class Criptografia
 
         for (n = 0; n < arr1.Length; n++)
         {
-            int num = int.Parse(arr1[n]);
-            byte valor = (byte)num;
-            arr2[n] = valor;
+            arr2[n] = (byte)int.Parse(arr1[n]);
         }
 
         return arr2;
