@@ -33,7 +33,6 @@ namespace Facade
                 command.CommandTimeout = 0;
 
                 string[] NParam;
-                string Adicional = string.Empty;
 
                 foreach (string param in paramIn)
                 {
@@ -230,7 +229,7 @@ namespace Facade
                     {
                         case "Categorias":
                             Categorias o = new Categorias();
-                            Type tipo = ((Object)o).GetType();
+                            Type tipo = o.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in tipo.GetProperties())
@@ -288,7 +287,7 @@ namespace Facade
                         // Same positional mapping as Categorias, applied to Archivos.
                         case "Archivos":
                             Archivos Ar = new Archivos();
-                            Type Tip = ((Object)Ar).GetType();
+                            Type Tip = Ar.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in Tip.GetProperties())
@@ -334,7 +333,7 @@ namespace Facade
                         // Same positional mapping, applied to Informacion_Archivo.
                         case "Informacion_Archivo":
                             Informacion_Archivo Inf = new Informacion_Archivo();
-                            Type TipInf = ((Object)Inf).GetType();
+                            Type TipInf = Inf.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipInf.GetProperties())
@@ -380,7 +379,7 @@ namespace Facade
                         // Same positional mapping, applied to Operadores.
                         case "Operadores":
                             Operadores O = new Operadores();
-                            Type TipO = ((Object)O).GetType();
+                            Type TipO = O.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipO.GetProperties())
@@ -426,7 +425,7 @@ namespace Facade
                         // Same positional mapping, applied to Bancos.
                         case "Bancos":
                             Bancos B = new Bancos();
-                            Type TipB = ((Object)B).GetType();
+                            Type TipB = B.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipB.GetProperties())
@@ -472,7 +471,7 @@ namespace Facade
                         // Same positional mapping, applied to Entidades.
                         case "Entidades":
                             Entidades E = new Entidades();
-                            Type TipE = ((Object)E).GetType();
+                            Type TipE = E.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipE.GetProperties())
@@ -518,7 +517,7 @@ namespace Facade
                         // Same positional mapping, applied to ARP.
                         case "ARP":
                             ARP AR = new ARP();
-                            Type TipAR = ((Object)AR).GetType();
+                            Type TipAR = AR.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipAR.GetProperties())
@@ -564,7 +563,7 @@ namespace Facade
                         // Same positional mapping, applied to Aseguradoras.
                         case "Aseguradoras":
                             Aseguradoras AS = new Aseguradoras();
-                            Type TipAS = ((Object)AS).GetType();
+                            Type TipAS = AS.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipAS.GetProperties())
@@ -610,7 +609,7 @@ namespace Facade
                         // Same positional mapping, applied to Campos.
                         case "Campos":
                             Campos CA = new Campos();
-                            Type TipCA = ((Object)CA).GetType();
+                            Type TipCA = CA.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipCA.GetProperties())
@@ -656,7 +655,7 @@ namespace Facade
                         // Same positional mapping, applied to Departamentos.
                         case "Departamentos":
                             Departamentos DE = new Departamentos();
-                            Type TipDE = ((Object)DE).GetType();
+                            Type TipDE = DE.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipDE.GetProperties())
@@ -702,7 +701,7 @@ namespace Facade
                         // Same positional mapping, applied to Glosas.
                         case "Glosas":
                             Glosas GL = new Glosas();
-                            Type TipGL = ((Object)GL).GetType();
+                            Type TipGL = GL.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipGL.GetProperties())
@@ -748,7 +747,7 @@ namespace Facade
                         // Same positional mapping, applied to Municipios.
                         case "Municipios":
                             Municipios M = new Municipios();
-                            Type TipM = ((Object)M).GetType();
+                            Type TipM = M.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipM.GetProperties())
@@ -794,7 +793,7 @@ namespace Facade
                         // Same positional mapping, applied to Tipos_Registros.
                         case "Tipos_Registros":
                             Tipos_Registros TR = new Tipos_Registros();
-                            Type TipTR = ((Object)TR).GetType();
+                            Type TipTR = TR.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipTR.GetProperties())
@@ -840,7 +839,7 @@ namespace Facade
                         // Same positional mapping, applied to Validaciones.
                         case "Validaciones":
                             Validaciones VA = new Validaciones();
-                            Type TipVA = ((Object)VA).GetType();
+                            Type TipVA = VA.GetType();
                             Col = 0;
 
                             foreach (PropertyInfo PropertyInfo in TipVA.GetProperties())
