@@ -39,12 +39,7 @@ namespace Facade
         }
         public IDictionary<string, object> ExiteRegistro(List<string> paramIn, List<string> paramOut, string sp, string bd)
         {
-            DataLinq Datos = new DataLinq();
-            IDictionary<string, object> resultado = new Dictionary<string, object>();
-            // The result comes only from the shared data instance; the dictionary created above
-            // and the local DataLinq are discarded.
-            resultado = data.ExiteRegistro(paramIn, paramOut, sp, bd);
-            return resultado;
+            return data.ExiteRegistro(paramIn, paramOut, sp, bd);
         }
         public IList<object> TraerDatos(List<string> paramIn, List<string> paramOut, string sp, string Collection, string bd)
         {
