@@ -65,8 +65,6 @@ namespace Facade
                     // each schema row is the column name, which is used as the dictionary key.
                     DataTable schemaTable = rd.GetSchemaTable();
 
-                    List<string> ColumnNames = new List<string>();
-
                     // Every row adds every column name again. A second row therefore repeats keys
                     // and makes Add throw ArgumentException.
                     while (rd.Read())
