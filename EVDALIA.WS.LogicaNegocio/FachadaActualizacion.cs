@@ -84,7 +84,7 @@ namespace EVDALIA.WS.LogicaNegocio
             {
                 ifo.Query.ForEach(qry =>
                 {
-                    if (!qry.ToUpper().Contains(ifo.Tabla.ToString().ToUpper()))
+                    if (!qry.ToUpper().Contains(ifo.Tabla.ToUpper()))
                         returndata = false;
                 });
             }
@@ -110,9 +110,9 @@ namespace EVDALIA.WS.LogicaNegocio
                 }
                 catch (Exception ex)
                 {
-                    StackTrace aa = new StackTrace(true);
+                    StackTrace trace = new StackTrace(true);
                     tx.Dispose();
-                    return Excepciones.Instance.Excepcion(ex, aa.GetFrame(0).GetMethod().Name, aa.GetFrame(0).GetMethod().Module.Name); ;
+                    return Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name);
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace EVDALIA.WS.LogicaNegocio
                             .ObtenerPorFiltro(para => para.PRM_PARAMETRO.Equals("VersionBaseDatos")).FirstOrDefault();
                         if (param != null)
                         {
-                            var pArr = param.PRM_VALOR.Split(Convert.ToChar("."));
+                            var pArr = param.PRM_VALOR.Split('.');
                             int part0 = int.Parse(pArr[0]);
                             int part1 = int.Parse(pArr[1]) + 1;
                             if (part1 == 100)
@@ -144,7 +144,7 @@ namespace EVDALIA.WS.LogicaNegocio
                             }
                             else
                             {
-                                pArr[1] = part1.ToString().PadLeft(2, Convert.ToChar("0"));
+                                pArr[1] = part1.ToString().PadLeft(2, '0');
                             }                            
                             param.PRM_FECHA_ACTUALIZACION = DateTime.Now;
                             param.PRM_VALOR = String.Format("{0}.{1}", pArr[0], pArr[1]);

@@ -20,7 +20,7 @@ namespace EVDALIA.WS.LogicaNegocio
 
         public FachadaEspecial()
         {
-            _repositorioEspecial = new RepositorioEspecial((IEvdaliaUnitOfWork)Entidades);
+            _repositorioEspecial = new RepositorioEspecial(Entidades);
         }
 
         #endregion

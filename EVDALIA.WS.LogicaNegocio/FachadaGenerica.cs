@@ -23,7 +23,7 @@ namespace EVDALIA.WS.LogicaNegocio
 
         public FachadaGenerica()
         {
-            _repositorioGenerico = new RepositorioGenerico<TEntity>((IEvdaliaUnitOfWork)Entidades);
+            _repositorioGenerico = new RepositorioGenerico<TEntity>(Entidades);
         }
         #endregion
 
