@@ -25,9 +25,9 @@ namespace EVDALIA.WS.BusinessLogic {
                 resultado.Mensaje = infoVersion.PRM_VALOR;
 
                 return resultado;
-            } catch (System.Exception ex2) {
+            } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
-                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex2, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
+                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
             }
         }
 
@@ -37,11 +37,10 @@ namespace EVDALIA.WS.BusinessLogic {
         /// <returns>Retornar la informacion del aplicativo</returns>
         public EVDALIA.WS.Infraestructura.Entidades.InfoAppEvdalia ConsultarVersionAplicativo() {
             try {
-                EVDALIA.WS.Infraestructura.Entidades.InfoAppEvdalia resultado = new EVDALIA.WS.LogicaNegocio.FachadaGenerica<EVDALIA.WS.Infraestructura.Entidades.InfoAppEvdalia>().ObtenerTodos().FirstOrDefault();
-                return resultado;
-            } catch (System.Exception ex2) {
+                return new EVDALIA.WS.LogicaNegocio.FachadaGenerica<EVDALIA.WS.Infraestructura.Entidades.InfoAppEvdalia>().ObtenerTodos().FirstOrDefault();
+            } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
-                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex2, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
+                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
             }
         }
 
@@ -97,8 +96,7 @@ namespace EVDALIA.WS.BusinessLogic {
                     });
                 }
 
-                string strScript = objScript.ToString();
-                return strScript;
+                return objScript.ToString();
             } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
                 throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
@@ -108,9 +106,7 @@ namespace EVDALIA.WS.BusinessLogic {
         public string ObtenerScriptInsertTabla(string tabla) {
             try {
                 string cadenaConexion = System.Configuration.ConfigurationManager.ConnectionStrings["EVDALIAServidor"].ToString();
-                string strScript = SOLRITIX.Utilities.FunctionsSql.ReturnScriptDataTableList(cadenaConexion, SOLRITIX.Utilities.Enums.Enums.Registros.All, 0, tabla);
-
-                return strScript;
+                return SOLRITIX.Utilities.FunctionsSql.ReturnScriptDataTableList(cadenaConexion, SOLRITIX.Utilities.Enums.Enums.Registros.All, 0, tabla);
             } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
                 throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
@@ -169,9 +165,9 @@ namespace EVDALIA.WS.BusinessLogic {
 
                 resultado.Mensaje = ejecuacion;
                 return resultado;
-            } catch (System.Exception ex2) {
+            } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
-                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex2, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
+                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
             }
         }
 
@@ -209,9 +205,9 @@ namespace EVDALIA.WS.BusinessLogic {
 
                 resultado.Mensaje = ejecuacion;
                 return resultado;
-            } catch (System.Exception ex2) {
+            } catch (System.Exception ex) {
                 System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace(true);
-                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex2, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
+                throw new System.Exception(EVDALIA.WS.Comun.Cls.Excepciones.Instance.Excepcion(ex, trace.GetFrame(0).GetMethod().Name, trace.GetFrame(0).GetMethod().Module.Name));
             }
         }
     }
