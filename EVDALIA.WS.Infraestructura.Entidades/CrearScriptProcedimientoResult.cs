@@ -152,8 +152,8 @@ namespace EVDALIA.WS.Infraestructura.Entidades
             if (changeTracker == null)
                 throw new ArgumentNullException("changeTracker");
 
-			changeTracker.RecordOriginalValue(parentPropertyName + ".ProcName", (complexObject == null ? (System.String)null : complexObject.ProcName));
-			changeTracker.RecordOriginalValue(parentPropertyName + ".CreateScript", (complexObject == null ? (System.String)null : complexObject.CreateScript));
+			changeTracker.RecordOriginalValue(parentPropertyName + ".ProcName", (complexObject == null ? null : complexObject.ProcName));
+			changeTracker.RecordOriginalValue(parentPropertyName + ".CreateScript", (complexObject == null ? null : complexObject.CreateScript));
 			// The cast to object lets the conditional mix null with a DateTime. A null owner
 			// therefore records null, not DateTime.MinValue.
 			changeTracker.RecordOriginalValue(parentPropertyName + ".Create_Date", (complexObject == null ? null : (object)complexObject.Create_Date));

@@ -95,7 +95,7 @@ namespace EVDALIA.WS.Infraestructura.Entidades
             // The original value is stored under "parent.FieldValue". For example, parent
             // "Resultado" gives "Resultado.FieldValue". A null complexObject records null instead
             // of throwing.
-            changeTracker.RecordOriginalValue(String.Format(CultureInfo.InvariantCulture, "{0}.FieldValue", parentPropertyName), complexObject == null ? (string)null : complexObject.FieldValue);
+            changeTracker.RecordOriginalValue(String.Format(CultureInfo.InvariantCulture, "{0}.FieldValue", parentPropertyName), complexObject == null ? null : complexObject.FieldValue);
         }
     }
 
