@@ -10,7 +10,7 @@ namespace EVDALIA.Forms
     public class FrmError : FrmBase
     {
         private ImageList imagenes;
-        private Button btnSincronizar;
+        private Button btnCopiarError;
         private GroupBox groupBox1;
         private TextBox txtError;
         private System.ComponentModel.IContainer components = null;
@@ -29,7 +29,7 @@ namespace EVDALIA.Forms
             txtError.Text = _error.Replace("PA_EVDALIA_", "");
         }
 
-        private void btnSincronizar_Click(object sender, EventArgs e)
+        private void btnCopiarError_Click(object sender, EventArgs e)
         {
             Clipboard.SetText(txtError.Text);
             MessageBox.Show(MensajesResource.CopiarPortapapeles, "Evdalia " + CoreEvdalia.Resources.EvdaliaResource.VersionNumero,
@@ -55,7 +55,7 @@ namespace EVDALIA.Forms
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmError));
             this.imagenes = new System.Windows.Forms.ImageList(this.components);
-            this.btnSincronizar = new System.Windows.Forms.Button();
+            this.btnCopiarError = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.txtError = new System.Windows.Forms.TextBox();
             this.groupBox1.SuspendLayout();
@@ -278,21 +278,21 @@ namespace EVDALIA.Forms
             this.imagenes.Images.SetKeyName(210, "zoom_in.png");
             this.imagenes.Images.SetKeyName(211, "zoom_out.png");
             // 
-            // btnSincronizar
+            // btnCopiarError
             // 
-            this.btnSincronizar.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
-            this.btnSincronizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSincronizar.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSincronizar.ImageIndex = 67;
-            this.btnSincronizar.ImageList = this.imagenes;
-            this.btnSincronizar.Location = new System.Drawing.Point(344, 558);
-            this.btnSincronizar.Name = "btnSincronizar";
-            this.btnSincronizar.Size = new System.Drawing.Size(106, 27);
-            this.btnSincronizar.TabIndex = 7;
-            this.btnSincronizar.Text = "&Copiar Error";
-            this.btnSincronizar.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnSincronizar.UseVisualStyleBackColor = true;
-            this.btnSincronizar.Click += new System.EventHandler(this.btnSincronizar_Click);
+            this.btnCopiarError.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
+            this.btnCopiarError.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnCopiarError.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnCopiarError.ImageIndex = 67;
+            this.btnCopiarError.ImageList = this.imagenes;
+            this.btnCopiarError.Location = new System.Drawing.Point(344, 558);
+            this.btnCopiarError.Name = "btnCopiarError";
+            this.btnCopiarError.Size = new System.Drawing.Size(106, 27);
+            this.btnCopiarError.TabIndex = 7;
+            this.btnCopiarError.Text = "&Copiar Error";
+            this.btnCopiarError.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnCopiarError.UseVisualStyleBackColor = true;
+            this.btnCopiarError.Click += new System.EventHandler(this.btnCopiarError_Click);
             // 
             // groupBox1
             // 
@@ -324,10 +324,10 @@ namespace EVDALIA.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(794, 594);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.btnSincronizar);
+            this.Controls.Add(this.btnCopiarError);
             this.Name = "FrmError";
             this.Load += new System.EventHandler(this.FrmError_Load);
-            this.Controls.SetChildIndex(this.btnSincronizar, 0);
+            this.Controls.SetChildIndex(this.btnCopiarError, 0);
             this.Controls.SetChildIndex(this.groupBox1, 0);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
